@@ -131,7 +131,7 @@ namespace Dorlaza.HaGaKiPrint
         /// </summary>
         public string CSVFilePath
         {
-            get { return "C:\\CALROMEX\\HMOBJ\\TEMP\\ATENAOUT.CSV"; }
+            get { return ConfigurationManager.AppSettings["CSVFilePath"]; }
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Dorlaza.HaGaKiPrint
         /// </summary>
         public string SetFilePath
         {
-            get { return "C:\\CALROMEX\\はがき\\"; }
+            get { return ConfigurationManager.AppSettings["SetFilePath"]; }
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace Dorlaza.HaGaKiPrint
         /// </summary>
         public string ErrorDataPath
         {
-            get { return "C:\\CALROMEX\\HMOBJ\\TEMP\\"; }
+            get { return ConfigurationManager.AppSettings["ErrorDataPath"]; }
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace Dorlaza.HaGaKiPrint
         {
             try
             {
-                if (!File.Exists(Application.StartupPath + "\\HaGaKiPrint.exe.config"))
+                if (!File.Exists(Path.Combine(Application.StartupPath, "HaGaKiPrint.exe.config")))
                 {
                     return "NoExists";
                 }
@@ -315,7 +315,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     //ディレクトリが存在しない場合は作成する
                     Directory.CreateDirectory(filePath);
-                    return null;
+                    return new ArrayList();
                 }
                 DirectoryInfo dInfo = new DirectoryInfo(filePath);
                 ArrayList alsFile = new ArrayList();
@@ -343,7 +343,7 @@ namespace Dorlaza.HaGaKiPrint
         {
             try
             {
-                string filePath = Application.StartupPath + "\\ErrorLog.txt";
+                string filePath = Path.Combine(Application.StartupPath, "ErrorLog.txt");
                 File.Exists(filePath);
                 StreamWriter loopStreamWriter = new StreamWriter(filePath, false, Encoding.UTF8);
                 loopStreamWriter.WriteLine("{0}  {1}  {2}  {3}", DateTime.Now, className, eventName, exceptionMessage);

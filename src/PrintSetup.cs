@@ -959,7 +959,7 @@ namespace Dorlaza.HaGaKiPrint
         }
         public static void SetConfiguration(string key, string value)
         {
-            string executablePath = System.Windows.Forms.Application.StartupPath + @"\HaGaKiPrint.exe.config";
+            string executablePath = Path.Combine(System.Windows.Forms.Application.StartupPath, "HaGaKiPrint.exe.config");
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
             doc.XmlResolver = null;
             doc.Load(executablePath);

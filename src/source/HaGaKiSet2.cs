@@ -704,7 +704,7 @@ namespace Dorlaza.HaGaKiPrint
 
         private void lblZipCode1_6_MouseMove(object sender, MouseEventArgs e)
         {
-
+            pnlReceivedZipCode_MouseMove(sender, e);
         }
 
         private void lblZipCode1_6_MouseUp(object sender, MouseEventArgs e)
@@ -826,6 +826,233 @@ namespace Dorlaza.HaGaKiPrint
                 common.WriteExceptionLog(ex.Message, "HaGaKiSet", "lblSplit1_MouseDown");
                 MessageBox.Show("下記の原因があって、操作は中止られます。誠に申し訳ございません。\n" + ex.Message);
             }
+        }
+
+        private void lblSplit1_MouseMove(object sender, MouseEventArgs e)
+        {
+            pnlReceivedZipCode_MouseMove(sender, e);
+        }
+
+        private void lblSplit1_MouseUp(object sender, MouseEventArgs e)
+        {
+            pnlReceivedZipCode_MouseUp(sender, e);
+        }
+
+        /// <summary>
+        /// 差出人郵便番号PNL
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void pnlSendZipCode_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                isDrag = true;
+                pnlSendZipCode.Cursor = Cursors.Hand;
+                x = e.X;
+                y = e.Y;
+            }
+            catch (Exception ex)
+            {
+                common.WriteExceptionLog(ex.Message, "HaGaKiSet", "pnlSendZipCode_MouseDown");
+                MessageBox.Show("下記の原因があって、操作は中止られます。誠に申し訳ございません。\n" + ex.Message);
+            }
+        }
+
+        private void pnlSendZipCode_MouseMove(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (isDrag)
+                {
+                    pnlSendZipCode.Invalidate();
+
+                    //差出人の郵便番号を移動できる範囲を限定する
+
+                    //左側は0ピクセル以上
+                    if (pnlSendZipCode.Left + System.Convert.ToInt16(e.X - x) <= 0)
+                    {
+                        pnlSendZipCode.Left = 0;
+                        //右側は印刷用紙のサイズ（Pixel）以下（幅<=印刷用紙の横の長さ）
+                    }
+                    else if (pnlSendZipCode.Left + System.Convert.ToInt16(e.X - x) + pnlSendZipCode.Width >= common.LayOutPanelWidth)
+                    {
+                        pnlSendZipCode.Left = common.LayOutPanelWidth - pnlSendZipCode.Width;
+                    }
+                    else
+                    {
+                        pnlSendZipCode.Left = pnlSendZipCode.Left + System.Convert.ToInt16(e.X - x);
+                    }
+
+                    //上側は差出人氏名のbottomより下にあるべき
+                    if (pnlSendZipCode.Top + System.Convert.ToInt16(e.Y - y) <= lblSendName.Bottom)
+                    {
+                        pnlSendZipCode.Top = lblSendName.Bottom;
+                        //下側は印刷用紙のサイズ（Pixel）以下（高さ<=印刷用紙の縦の長さ）
+                    }
+                    else if (pnlSendZipCode.Bottom + System.Convert.ToInt16(e.Y - y) >= common.LayOutPanelHeight)
+                    {
+                        pnlSendZipCode.Top = common.LayOutPanelHeight - pnlSendZipCode.Height;
+                    }
+                    else
+                    {
+                        pnlSendZipCode.Top = pnlSendZipCode.Top + System.Convert.ToInt16(e.Y - y);
+                    }
+
+                    //TextBoxに座標ずらしを反映する
+                    txtSendZipCodeUp.Text = common.ConvertPixelToMillimeter
+                        (pnlSendZipCode.Top).ToString();
+                    txtSendZipCodeLeft.Text = common.ConvertPixelToMillimeter
+                        (pnlSendZipCode.Left).ToString();
+                }
+            }
+            catch (Exception ex)
+            {
+                common.WriteExceptionLog(ex.Message, "HaGaKiSet", "pnlSendZipCode_MouseMove");
+                MessageBox.Show("下記の原因があって、操作は中止られます。誠に申し訳ございません。\n" + ex.Message);
+            }
+        }
+
+        private void pnlSendZipCode_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                isDrag = false;
+                isModified = true;
+                pnlSendZipCode.Cursor = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                common.WriteExceptionLog(ex.Message, "HaGaKiSet", "pnlSendZipCode_MouseUp");
+                MessageBox.Show("下記の原因があって、操作は中止られます。誠に申し訳ございません。\n" + ex.Message);
+            }
+        }
+
+        //2-1
+        private void lblZipCode2_1_MouseDown(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseDown(sender, e);
+        }
+
+        private void lblZipCode2_1_MouseMove(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseMove(sender, e);
+        }
+
+        private void lblZipCode2_1_MouseUp(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseUp(sender, e);
+        }
+
+        //2-2
+        private void lblZipCode2_2_MouseDown(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseDown(sender, e);
+        }
+
+        private void lblZipCode2_2_MouseMove(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseMove(sender, e);
+        }
+
+        private void lblZipCode2_2_MouseUp(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseUp(sender, e);
+        }
+
+        //2-3
+        private void lblZipCode2_3_MouseDown(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseDown(sender, e);
+        }
+
+        private void lblZipCode2_3_MouseMove(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseMove(sender, e);
+        }
+
+        private void lblZipCode2_3_MouseUp(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseUp(sender, e);
+        }
+
+        //2-4
+        private void lblZipCode2_4_MouseDown(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseDown(sender, e);
+        }
+
+        private void lblZipCode2_4_MouseMove(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseMove(sender, e);
+        }
+
+        private void lblZipCode2_4_MouseUp(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseUp(sender, e);
+        }
+
+        //2-5
+        private void lblZipCode2_5_MouseDown(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseDown(sender, e);
+        }
+
+        private void lblZipCode2_5_MouseMove(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseMove(sender, e);
+        }
+
+        private void lblZipCode2_5_MouseUp(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseUp(sender, e);
+        }
+
+        //2-6
+        private void lblZipCode2_6_MouseDown(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseDown(sender, e);
+        }
+
+        private void lblZipCode2_6_MouseMove(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseMove(sender, e);
+        }
+
+        private void lblZipCode2_6_MouseUp(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseUp(sender, e);
+        }
+
+        //2-7
+        private void lblZipCode2_7_MouseDown(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseDown(sender, e);
+        }
+
+        private void lblZipCode2_7_MouseMove(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseMove(sender, e);
+        }
+
+        private void lblZipCode2_7_MouseUp(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseUp(sender, e);
+        }
+
+        private void lblSplit2_MouseDown(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseDown(sender, e);
+        }
+
+        private void lblSplit2_MouseMove(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseMove(sender, e);
+        }
+
+        private void lblSplit2_MouseUp(object sender, MouseEventArgs e)
+        {
+            pnlSendZipCode_MouseUp(sender, e);
         }
         #endregion
     }

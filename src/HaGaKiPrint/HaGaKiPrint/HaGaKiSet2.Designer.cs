@@ -16,7 +16,6 @@ namespace Dorlaza.HaGaKiPrint {
         private int y;
         private int offsetLeft;
         private int offsetRight;
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox gbCardSet;
         private System.Windows.Forms.RadioButton rbVertical;
         private System.Windows.Forms.RadioButton rbHorizontal;

@@ -94,7 +94,7 @@ namespace Dorlaza.HaGaKiPrint
                 switch (lblControl.Name)
                 {
                     case "lblReceivedAddress1":
-                        lblControl.Font = font;
+                        lblControl.Font = new Font(font, font.Style);
 
                         // もしlblReceivedAdd2の方が大きいフォントだった場合
                         if (font.Size < lblReceivedAddress2.Font.Size)
@@ -113,13 +113,13 @@ namespace Dorlaza.HaGaKiPrint
 
                         else
                         {
-                            lblControl.Font = font;
+                            lblControl.Font = new Font(font, font.Style);
                         }
 
                         break;
 
                     case "lblSendAddress1":
-                        lblControl.Font = font;
+                        lblControl.Font = new Font(font, font.Style);
 
                         // もしlblSendAdd2の方が大きいフォントだった場合
                         if (font.Size < lblSendAddress2.Font.Size)
@@ -138,12 +138,12 @@ namespace Dorlaza.HaGaKiPrint
 
                         else
                         {
-                            lblControl.Font = font;
+                            lblControl.Font = new Font(font, font.Style);
                         }
                         break;
 
                     default:
-                        lblControl.Font = font;
+                        lblControl.Font = new Font(font, font.Style);
 
                         break;
                 }
@@ -372,18 +372,5 @@ namespace Dorlaza.HaGaKiPrint
             return message;
         }
         #endregion
-
-        /// <summary>
-        /// 使用されているリソースをすべてクリーンアップします。
-        /// </summary>
-        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -349,13 +349,13 @@ namespace Dorlaza.HaGaKiPrint
                 }
                 if (direction == "横書")
                 {
-                    ActiveForm.Hide();
+                    this.Hide();
                     var form = new HaGaKiSet2();
                     form.Show();
                 }
                 else if (direction == "縦書")
                 {
-                    ActiveForm.Hide();
+                    this.Hide();
                     var form = new HaGaKiSet();
                     form.Show();
                 }

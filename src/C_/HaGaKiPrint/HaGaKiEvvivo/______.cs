@@ -34,6 +34,29 @@ namespace Dorlaza.HaGaKiPrint
         };
 
         /// <summary>
+        /// beforeChangedValueの「パラメーター番号」
+        /// </summary>
+        private enum settingTypeKind
+        {
+            ReceivedAddress1Up = 0,
+            ReceivedAddress1Right = 1,
+            ReceivedAddress2Down = 2,
+            ReceivedAddress2Right = 3,
+            ReceivedZipCodeUp = 4,
+            ReceivedZipCodeRight = 5,
+            ReceivedNameUp = 6,
+            ReceivedNameRight = 7,
+            SendAddress1Up = 8,
+            SendAddress1Right = 9,
+            SendAddress2Down = 10,
+            SendAddress2Right = 11,
+            SendZipCodeUp = 12,
+            SendZipCodeRight = 13,
+            SendNameUp = 14,
+            SendNameRight = 15
+        }
+
+        /// <summary>
         /// 「ハガキセットクラス」のデフォルトのコンストラクタ
         /// </summary>
         public HaGaKiSet()
@@ -385,7 +408,7 @@ namespace Dorlaza.HaGaKiPrint
             {
                 using (Font font = new Font(this.txtReceivedAddress1FontName.Text.Trim(), Convert.ToInt32(this.txtReceivedAddress1FontSize.Text.Trim()), this.common.ConvertFontStyle(this.txtReceivedAddress1FontType.Text.Trim())))
                 {
-                    this.lblReceivedAddress1.Font = font;
+                    this.lblReceivedAddress1.Font = new Font(font, font.Style);
                     this.lblReceivedAddress1.Width = this.common.GetFontWidth(font);
                     this.lblReceivedAddress1.Height = this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtSendZipCodeUp.Text.Trim()) - Convert.ToInt32(this.txtReceivedAddress1Up.Text.Trim()));
                     this.lblReceivedAddress1.Location = new Point(this.common.LayOutPanelWidth - this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedAddress1Right.Text.Trim())) - this.common.GetFontWidth(font), this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedAddress1Up.Text.Trim())));
@@ -393,7 +416,7 @@ namespace Dorlaza.HaGaKiPrint
 
                 using (Font font = new Font(this.txtReceivedAddress2FontName.Text.Trim(), Convert.ToInt32(this.txtReceivedAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(this.txtReceivedAddress2FontType.Text.Trim())))
                 {
-                    this.lblReceivedAddress2.Font = font;
+                    this.lblReceivedAddress2.Font = new Font(font, font.Style);
                     this.lblReceivedAddress2.Width = this.common.GetFontWidth(font);
                     this.lblReceivedAddress2.Height = this.common.LayOutPanelHeight - this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedAddress2Down.Text.Trim())) - this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedZipCodeUp.Text.Trim())) - this.common.ZipCodeHeightPixel;
                     this.lblReceivedAddress2.Location = new Point(this.common.LayOutPanelWidth - this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedAddress2Right.Text.Trim())) - this.common.GetFontWidth(font), this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedZipCodeUp.Text.Trim())) + this.common.ZipCodeHeightPixel);
@@ -401,7 +424,7 @@ namespace Dorlaza.HaGaKiPrint
 
                 using (Font font = new Font(this.txtReceivedNameFontName.Text.Trim(), Convert.ToInt32(this.txtReceivedNameFontSize.Text.Trim()), this.common.ConvertFontStyle(this.txtReceivedNameFontType.Text.Trim())))
                 {
-                    this.lblReceivedName.Font = font;
+                    this.lblReceivedName.Font = new Font(font, font.Style);
                     this.lblReceivedName.Width = this.common.GetFontWidth(font);
                     this.lblReceivedName.Height = this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtSendZipCodeUp.Text.Trim())) - this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedNameUp.Text.Trim()));
                     this.lblReceivedName.Location = new Point(this.common.LayOutPanelWidth - this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedNameRight.Text.Trim())) - this.common.GetFontWidth(font), this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedNameUp.Text.Trim())));
@@ -409,13 +432,13 @@ namespace Dorlaza.HaGaKiPrint
 
                 using (Font font = new Font(this.txtReceivedZipCodeFontName.Text.Trim(), Convert.ToInt32(this.txtReceivedZipCodeFontSize.Text.Trim()), this.common.ConvertFontStyle(this.txtReceivedZipCodeFontType.Text.Trim())))
                 {
-                    this.lblZipCode1_1.Font = font;
-                    this.lblZipCode1_2.Font = font;
-                    this.lblZipCode1_3.Font = font;
-                    this.lblZipCode1_4.Font = font;
-                    this.lblZipCode1_5.Font = font;
-                    this.lblZipCode1_6.Font = font;
-                    this.lblZipCode1_7.Font = font;
+                    this.lblZipCode1_1.Font = new Font(font, font.Style);
+                    this.lblZipCode1_2.Font = new Font(font, font.Style);
+                    this.lblZipCode1_3.Font = new Font(font, font.Style);
+                    this.lblZipCode1_4.Font = new Font(font, font.Style);
+                    this.lblZipCode1_5.Font = new Font(font, font.Style);
+                    this.lblZipCode1_6.Font = new Font(font, font.Style);
+                    this.lblZipCode1_7.Font = new Font(font, font.Style);
                     this.pnlReceivedZipCode.Location = new Point(this.common.LayOutPanelWidth - this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedZipCodeRight.Text.Trim())) - this.lblZipCode1_1.Width - this.lblZipCode1_2.Width - this.lblZipCode1_3.Width - this.lblZipCode1_4.Width - this.lblZipCode1_5.Width - this.lblZipCode1_6.Width - this.lblZipCode1_7.Width - this.common.SplitWidth, this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedZipCodeUp.Text.Trim())));
                 }
 
@@ -450,13 +473,13 @@ namespace Dorlaza.HaGaKiPrint
 
                 using (Font font = new Font(this.txtSendZipCodeFontName.Text.Trim(), Convert.ToInt32(this.txtSendZipCodeFontSize.Text.Trim()), this.common.ConvertFontStyle(this.txtSendZipCodeFontType.Text.Trim())))
                 {
-                    this.lblZipCode2_1.Font = font;
-                    this.lblZipCode2_2.Font = font;
-                    this.lblZipCode2_3.Font = font;
-                    this.lblZipCode2_4.Font = font;
-                    this.lblZipCode2_5.Font = font;
-                    this.lblZipCode2_6.Font = font;
-                    this.lblZipCode2_7.Font = font;
+                    this.lblZipCode2_1.Font = new Font(font, font.Style);
+                    this.lblZipCode2_2.Font = new Font(font, font.Style);
+                    this.lblZipCode2_3.Font = new Font(font, font.Style);
+                    this.lblZipCode2_4.Font = new Font(font, font.Style);
+                    this.lblZipCode2_5.Font = new Font(font, font.Style);
+                    this.lblZipCode2_6.Font = new Font(font, font.Style);
+                    this.lblZipCode2_7.Font = new Font(font, font.Style);
                     this.lblZipCode2_1.Text = this.txtSendZipCode3.Text.Substring(0, 1);
                     this.lblZipCode2_2.Text = this.txtSendZipCode3.Text.Substring(1, 1);
                     this.lblZipCode2_3.Text = this.txtSendZipCode3.Text.Substring(2, 1);

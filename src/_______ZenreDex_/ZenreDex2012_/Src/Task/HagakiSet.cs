@@ -17,7 +17,7 @@ namespace Dorlaza.HaGaKiPrint
             {
                 using (Font receivedAddressFont = new Font(this.txtReceivedAddress1FontName.Text.Trim(), Convert.ToInt32(this.txtReceivedAddress1FontSize.Text.Trim()), common.ConvertFontStyle(this.txtReceivedAddress1FontType.Text.Trim())))
                 {
-                    lblReceivedAddress1.Font = receivedAddressFont;
+                    lblReceivedAddress1.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
                     lblReceivedAddress1.Height = common.GetFontHeight(receivedAddressFont);
                     lblReceivedAddress1.Width = common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedAddress1Left.Text.Trim()));
 
@@ -25,7 +25,7 @@ namespace Dorlaza.HaGaKiPrint
                 }
                 using (Font receivedAddressFont = new Font(this.txtReceivedAddress2FontName.Text.Trim(), Convert.ToInt32(this.txtReceivedAddress2FontSize.Text.Trim()), common.ConvertFontStyle(this.txtReceivedAddress2FontType.Text.Trim())))
                 {
-                    lblReceivedAddress2.Font = receivedAddressFont;
+                    lblReceivedAddress2.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
                     lblReceivedAddress2.Width = common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedAddress2Right.Text.Trim()));
                     lblReceivedAddress2.Height = common.GetFontHeight(receivedAddressFont);
 
@@ -33,7 +33,7 @@ namespace Dorlaza.HaGaKiPrint
                 }
                 using (Font receivedAddressFont = new Font(this.txtReceivedNameFontName.Text.Trim(), Convert.ToInt32(this.txtReceivedNameFontSize.Text.Trim()), common.ConvertFontStyle(this.txtReceivedNameFontType.Text.Trim())))
                 {
-                    lblReceivedName.Font = receivedAddressFont;
+                    lblReceivedName.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
                     lblReceivedName.Width = common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedNameLeft.Text.Trim()));
                     lblReceivedName.Height = common.GetFontHeight(receivedAddressFont);
 
@@ -41,13 +41,13 @@ namespace Dorlaza.HaGaKiPrint
                 }
                 using (Font receivedAddressFont = new Font(this.txtReceivedZipCodeFontName.Text.Trim(), Convert.ToInt32(this.txtReceivedZipCodeFontSize.Text.Trim()), common.ConvertFontStyle(this.txtReceivedZipCodeFontType.Text.Trim())))
                 {
-                    this.lblZipCode1_1.Font = receivedAddressFont;
-                    this.lblZipCode1_2.Font = receivedAddressFont;
-                    this.lblZipCode1_3.Font = receivedAddressFont;
-                    this.lblZipCode1_4.Font = receivedAddressFont;
-                    this.lblZipCode1_5.Font = receivedAddressFont;
-                    this.lblZipCode1_6.Font = receivedAddressFont;
-                    this.lblZipCode1_7.Font = receivedAddressFont;
+                    this.lblZipCode1_1.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
+                    this.lblZipCode1_2.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
+                    this.lblZipCode1_3.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
+                    this.lblZipCode1_4.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
+                    this.lblZipCode1_5.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
+                    this.lblZipCode1_6.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
+                    this.lblZipCode1_7.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
 
                     pnlReceivedZipCode.Location = new Point(common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedZipCodeLeft.Text.Trim())), common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedZipCodeUp.Text.Trim())));
                 }
@@ -88,13 +88,13 @@ namespace Dorlaza.HaGaKiPrint
                 }
                 using (Font receivedAddressFont = new Font(this.txtSendZipCodeFontName.Text.Trim(), Convert.ToInt32(this.txtSendZipCodeFontSize.Text.Trim()), common.ConvertFontStyle(this.txtSendZipCodeFontType.Text.Trim())))
                 {
-                    this.lblZipCode2_1.Font = receivedAddressFont;
-                    this.lblZipCode2_2.Font = receivedAddressFont;
-                    this.lblZipCode2_3.Font = receivedAddressFont;
-                    this.lblZipCode2_4.Font = receivedAddressFont;
-                    this.lblZipCode2_5.Font = receivedAddressFont;
-                    this.lblZipCode2_6.Font = receivedAddressFont;
-                    this.lblZipCode2_7.Font = receivedAddressFont;
+                    this.lblZipCode2_1.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
+                    this.lblZipCode2_2.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
+                    this.lblZipCode2_3.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
+                    this.lblZipCode2_4.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
+                    this.lblZipCode2_5.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
+                    this.lblZipCode2_6.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
+                    this.lblZipCode2_7.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
                     this.lblZipCode2_1.Text = txtSendZipCode3.Text.Substring(0, 1);
                     this.lblZipCode2_2.Text = txtSendZipCode3.Text.Substring(1, 1);
                     this.lblZipCode2_3.Text = txtSendZipCode3.Text.Substring(2, 1);

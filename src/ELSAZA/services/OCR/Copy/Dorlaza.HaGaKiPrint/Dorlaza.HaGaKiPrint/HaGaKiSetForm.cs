@@ -397,7 +397,7 @@ namespace Dorlaza.HaGaKiPrint
                 switch(lblControl.Name)
                 {
                     case "lblReceivedAddress1":
-                        lblControl.Font = font;
+                        lblControl.Font = new Font(font, font.Style);
                         if (font.Size < this.lblReceivedAddress2.Font.Size)
                         {
                             this.lblReceivedAddress2.Font = new Font(this.lblReceivedAddress2.Font.Name, font.Size, this.lblReceivedAddress2.Font.Style);
@@ -410,11 +410,11 @@ namespace Dorlaza.HaGaKiPrint
                         }
                         else
                         {
-                            lblControl.Font = font;
+                            lblControl.Font = new Font(font, font.Style);
                         }
                         break;
                     case "lblSendAddress1":
-                        lblControl.Font = font;
+                        lblControl.Font = new Font(font, font.Style);
                         if (font.Size < this.lblSendAddress2.Font.Size)
                         {
                             this.lblSendAddress2.Font = new Font(this.lblSendAddress2.Font.Name, font.Size, this.lblSendAddress2.Font.Style);
@@ -427,11 +427,11 @@ namespace Dorlaza.HaGaKiPrint
                         }
                         else
                         {
-                            lblControl.Font = font;
+                            lblControl.Font = new Font(font, font.Style);
                         }
                         break;
                     default:
-                        lblControl.Font = font;
+                        lblControl.Font = new Font(font, font.Style);
                         break;
                 }
             }
