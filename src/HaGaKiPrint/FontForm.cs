@@ -192,14 +192,14 @@ namespace Dorlaza.HaGaKiPrint
             this.lblSample.BorderStyle = BorderStyle.FixedSingle;
             this.lblSample.Location = new Point(12, 56);
             this.lblSample.Name = "lblSample";
-            this.lblSample.Size = new Size(378, 80);
+            this.lblSample.Size = new Size(378, 60);
             this.lblSample.TabIndex = 6;
             this.lblSample.Text = "宛名住所 1234567";
             this.lblSample.TextAlign = ContentAlignment.MiddleCenter;
             //
             // btnOK
             //
-            this.btnOK.Location = new Point(234, 146);
+            this.btnOK.Location = new Point(234, 126);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size(75, 23);
             this.btnOK.TabIndex = 7;
@@ -209,7 +209,7 @@ namespace Dorlaza.HaGaKiPrint
             //
             // btnCancel
             //
-            this.btnCancel.Location = new Point(315, 146);
+            this.btnCancel.Location = new Point(315, 126);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new Size(75, 23);
             this.btnCancel.TabIndex = 8;
