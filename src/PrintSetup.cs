@@ -87,6 +87,7 @@ namespace Dorlaza.HaGaKiPrint
                     {
                         if ((worker.CancellationPending == true))
                         {
+                            printDetail.Close();
                             return;
                         }
                     
@@ -388,7 +389,7 @@ namespace Dorlaza.HaGaKiPrint
                             string change1 = Encoding.Unicode.GetString(textNumber);
 
                             pageWidth = fontToBottom3;
-                            if (i > 3)
+                            if (i > 2)
                             {
                                 printZipToLeft = fontToLeft3 + i * gipWidth + splitWidth;
                             }
@@ -516,7 +517,7 @@ namespace Dorlaza.HaGaKiPrint
                             string change1 = Encoding.Unicode.GetString(textNumber);
 
                             pageWidth = fontToBottom7;
-                            if (i > 3)
+                            if (i > 2)
                             {
                                 printZipToLeft = fontToLeft7 + i * gipWidth + splitWidth;
                             }

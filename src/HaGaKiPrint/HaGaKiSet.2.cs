@@ -31,7 +31,7 @@ namespace Dorlaza.HaGaKiPrint
                                    Convert.ToInt32(this.txtSendNameFontSize.Text.Trim()),
                                    common.ConvertFontStyle(this.txtSendNameFontType.Text.Trim())))
                 {
-                    this.lblSendName.Text = String.IsNullOrEmpty(this.rtbSendName.Text.Trim()) ? "" : this.rtbSendName.Text.Trim();
+                    this.lblSendName.Text = this.common.ConvertNarrowToWide(this.common.Changeline(String.IsNullOrEmpty(this.rtbSendName.Text.Trim()) ? "" : this.rtbSendName.Text.Trim()));
                     SetFont(this.lblSendName, font);
                 }
             }

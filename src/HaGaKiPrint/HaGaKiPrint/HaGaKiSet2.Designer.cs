@@ -190,7 +190,7 @@ namespace Dorlaza.HaGaKiPrint {
                                         , "30"
                                         , "3"
                                         , "7"
-                                        , "49"
+                                        , "47"
                                         , "52"
                                         , "11"
                                         , "90"

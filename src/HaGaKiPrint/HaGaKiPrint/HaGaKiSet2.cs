@@ -382,9 +382,7 @@ namespace Dorlaza.HaGaKiPrint
                                          common.ConvertFontStyle(this.txtReceivedZipCodeFontType.Text.Trim())))
                 {
                     this.pnlReceivedZipCode.Location = new System.Drawing.Point(
-                        common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedZipCodeLeft.Text.Trim())) -
-                        this.lblZipCode1_1.Width - this.lblZipCode1_2.Width - this.lblZipCode1_3.Width - this.lblZipCode1_4.Width -
-                        this.lblZipCode1_5.Width - this.lblZipCode1_6.Width - this.lblZipCode1_7.Width - common.SplitWidth,
+                        common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedZipCodeLeft.Text.Trim())),
                         common.ConvertMillimeterToPixel (Convert.ToInt32 (this.txtReceivedZipCodeUp.Text.Trim())));
 
                     if (pnlReceivedZipCode.Bottom > lblReceivedAddress1.Top)
@@ -396,9 +394,7 @@ namespace Dorlaza.HaGaKiPrint
                         this.txtReceivedZipCodeUp.SelectAll();
                         this.txtReceivedZipCodeUp.Text = beforeChangedValue[4];
                         this.pnlReceivedZipCode.Location = new System.Drawing.Point(
-                        common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedZipCodeLeft.Text.Trim())) -
-                        this.lblZipCode1_1.Width - this.lblZipCode1_2.Width - this.lblZipCode1_3.Width - this.lblZipCode1_4.Width -
-                        this.lblZipCode1_5.Width - this.lblZipCode1_6.Width - this.lblZipCode1_7.Width - common.SplitWidth,
+                        common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedZipCodeLeft.Text.Trim())),
                         common.ConvertMillimeterToPixel (Convert.ToInt32 (this.txtReceivedZipCodeUp.Text.Trim())));
                     
                         return;
@@ -421,9 +417,7 @@ namespace Dorlaza.HaGaKiPrint
                                          common.ConvertFontStyle(this.txtReceivedZipCodeFontType.Text.Trim())))
                 {
                     this.pnlReceivedZipCode.Location = new System.Drawing.Point(
-                    common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedZipCodeLeft.Text.Trim())) -
-                    this.lblZipCode1_1.Width - this.lblZipCode1_2.Width - this.lblZipCode1_3.Width - this.lblZipCode1_4.Width -
-                    this.lblZipCode1_5.Width - this.lblZipCode1_6.Width - this.lblZipCode1_7.Width - common.SplitWidth,
+                    common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedZipCodeLeft.Text.Trim())),
                     common.ConvertMillimeterToPixel (Convert.ToInt32 (this.txtReceivedZipCodeUp.Text.Trim())));
                 }
             }

@@ -40,7 +40,7 @@ namespace Dorlaza.HaGaKiPrint
                         case "Regular":
                             txtReceivedZipCodeFontType.Text = "標準";
                             break;
-                        case "Bold | Italic":
+                        case "Bold, Italic":
                             txtReceivedZipCodeFontType.Text = "太字 斜体";
                             break;
                     }
@@ -80,7 +80,7 @@ namespace Dorlaza.HaGaKiPrint
                         case "Regular":
                             txtReceivedNameFontType.Text = "標準";
                             break;
-                        case "Bold | Italic":
+                        case "Bold, Italic":
                             txtReceivedNameFontType.Text = "太字 斜体";
                             break;
                     }
@@ -171,7 +171,7 @@ namespace Dorlaza.HaGaKiPrint
                         case "Regular":
                             txtSendAddress1FontType.Text = "標準";
                             break;
-                        case "Bold | Italic":
+                        case "Bold, Italic":
                             txtSendAddress1FontType.Text = "太字 斜体";
                             break;
                     }
@@ -243,7 +243,7 @@ namespace Dorlaza.HaGaKiPrint
                         case "Regular":
                             txtSendAddress2FontType.Text = "標準";
                             break;
-                        case "Bold | Italic":
+                        case "Bold, Italic":
                             txtSendAddress2FontType.Text = "太字 斜体";
                             break;
                     }
@@ -331,7 +331,7 @@ namespace Dorlaza.HaGaKiPrint
                         case "Regular":
                             txtSendZipCodeFontType.Text = "標準";
                             break;
-                        case "Bold | Italic":
+                        case "Bold, Italic":
                             txtSendZipCodeFontType.Text = "太字 斜体";
                             break;
                     }

@@ -336,7 +336,7 @@ namespace Dorlaza.HaGaKiPrint
                         case "Regular":
                             txtSendNameFontType.Text = "標準";
                             break;
-                        case "Bold | Italic":
+                        case "Bold, Italic":
                             txtSendNameFontType.Text = "太字 斜体";
                             break;
                     }

@@ -530,7 +530,7 @@ namespace Dorlaza.HaGaKiPrint
 							txtReceivedAddress1FontType.Text = "標準";
 							break;
 						}
-						case "Bold | Italic":
+						case "Bold, Italic":
 						{
 							txtReceivedAddress1FontType.Text = "太字 斜体";
 							break;
@@ -592,7 +592,7 @@ namespace Dorlaza.HaGaKiPrint
 							txtReceivedAddress2FontType.Text = "標準";
 							break;
 						}
-						case "Bold | Italic":
+						case "Bold, Italic":
 						{
 							txtReceivedAddress2FontType.Text = "太字 斜体";
 							break;
@@ -662,7 +662,7 @@ namespace Dorlaza.HaGaKiPrint
 							txtReceivedZipCodeFontType.Text = "標準";
 							break;
 						}
-						case "Bold | Italic":
+						case "Bold, Italic":
 						{
 							txtReceivedZipCodeFontType.Text = "太字 斜体";
 							break;
@@ -717,7 +717,7 @@ namespace Dorlaza.HaGaKiPrint
 							txtReceivedNameFontType.Text = "標準";
 							break;
 						}
-						case "Bold | Italic":
+						case "Bold, Italic":
 						{
 							txtReceivedNameFontType.Text = "太字 斜体";
 							break;
@@ -829,7 +829,7 @@ namespace Dorlaza.HaGaKiPrint
 							txtSendAddress1FontType.Text = "標準";
 							break;
 						}
-						case "Bold | Italic":
+						case "Bold, Italic":
 						{
 							txtSendAddress1FontType.Text = "太字 斜体";
 							break;
@@ -919,7 +919,7 @@ namespace Dorlaza.HaGaKiPrint
 							txtSendAddress2FontType.Text = "標準";
 							break;
 						}
-						case "Bold | Italic":
+						case "Bold, Italic":
 						{
 							txtSendAddress2FontType.Text = "太字 斜体";
 							break;
@@ -1032,7 +1032,7 @@ namespace Dorlaza.HaGaKiPrint
 							txtSendZipCodeFontType.Text = "標準";
 							break;
 						}
-						case "Bold | Italic":
+						case "Bold, Italic":
 						{
 							txtSendZipCodeFontType.Text = "太字 斜体";
 							break;

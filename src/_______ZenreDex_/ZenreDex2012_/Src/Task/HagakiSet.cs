@@ -679,7 +679,7 @@ namespace Dorlaza.HaGaKiPrint
                         case "Regular":
                             this.txtReceivedAddress1FontType.Text = "標準";
                             break;
-                        case "Bold | Italic":
+                        case "Bold, Italic":
                             this.txtReceivedAddress1FontType.Text = "太字 斜体";
                             break;
 
@@ -723,7 +723,7 @@ namespace Dorlaza.HaGaKiPrint
                         case "Regular":
                             this.txtReceivedAddress2FontType.Text = "標準";
                             break;
-                        case "Bold | Italic":
+                        case "Bold, Italic":
                             this.txtReceivedAddress2FontType.Text = "太字 斜体";
                             break;
                     }
