@@ -1,0 +1,26 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+using static Dorlaza.HaGaKiPrint.Tests.TestHelper;
+
+namespace Dorlaza.HaGaKiPrint.Tests
+{
+    public class FontFormTests
+    {
+        [Fact]
+        public void Ok_SetsTheChosenFont()
+        {
+            string name = FontFamily.Families[0].Name;
+            FontForm form = new FontForm(name, "太字", "24");
+            Get<NumericUpDown>(form, "nudFontSize").Value = 30;
+
+            Call(form, "btnOK_Click", form, EventArgs.Empty);
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(name, FontForm.font.Name);
+            Assert.Equal(FontStyle.Bold, FontForm.font.Style);
+            Assert.Equal(30f, FontForm.font.Size);
+        }
+    }
+}
