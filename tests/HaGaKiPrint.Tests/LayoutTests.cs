@@ -1,0 +1,132 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static Dorlaza.HaGaKiPrint.Tests.TestHelper;
+
+namespace Dorlaza.HaGaKiPrint.Tests
+{
+    public class LayoutTests
+    {
+        private static readonly string[] ZipLabels1 = { "lblZipCode1_1", "lblZipCode1_2", "lblZipCode1_3", "lblZipCode1_4", "lblZipCode1_5", "lblZipCode1_6", "lblZipCode1_7" };
+
+        private static string ZipCode(object form)
+        {
+            return string.Concat(ZipLabels1.Select(name => Text(form, name)));
+        }
+
+        [Fact]
+        public void Open_WithoutLayoutFile_PreviewsTheFirstCheckedRecord()
+        {
+            Start();
+            ReadData.dtCSVData.Rows[0]["IsCheck"] = "0";
+            System.IO.Directory.Delete(common.SetFilePath);
+
+            HaGaKiSet form = new HaGaKiSet();
+
+            Assert.Equal("大阪府大阪市北区梅田三｜一｜一", Text(form, "lblReceivedAddress1"));
+            Assert.Equal("佐藤　花子　様", Text(form, "lblReceivedName"));
+            Assert.Equal("5300001", ZipCode(form));
+            Assert.Equal("1/2", Text(form, "lblDisplayNumber"));
+            Assert.Empty(Get<ComboBox>(form, "cbSetFile").Items);
+            Assert.True(System.IO.Directory.Exists(common.SetFilePath));
+            foreach (string name in ZipLabels1.Concat(new[] { "lblReceivedAddress1", "lblReceivedAddress2", "lblReceivedName", "lblZipCode2_1", "lblSendAddress1", "lblSendName" }))
+            {
+                AssertFontAlive(form, name);
+            }
+            form.Dispose();
+        }
+
+        [Fact]
+        public void PageButtons_MoveThroughTheCheckedRecords()
+        {
+            Start();
+            HaGaKiSet form = new HaGaKiSet();
+
+            Call(form, "btnNext_Click", form, EventArgs.Empty);
+            Assert.Equal(2, ReadData.displayNum);
+            Assert.Equal("佐藤　花子　様", Text(form, "lblReceivedName"));
+
+            Call(form, "btnLast_Click", form, EventArgs.Empty);
+            Assert.Equal(3, ReadData.displayNum);
+            Assert.Equal("札幌パ｜クビル五Ｆ", Text(form, "lblReceivedAddress2"));
+            Assert.Equal("0600001", ZipCode(form));
+            Assert.Equal("3/3", Text(form, "lblDisplayNumber"));
+
+            Call(form, "btnPrevious_Click", form, EventArgs.Empty);
+            Assert.Equal(2, ReadData.displayNum);
+
+            Call(form, "btnFirst_Click", form, EventArgs.Empty);
+            Assert.Equal(1, ReadData.displayNum);
+            Assert.Equal("ガ｜デンハイツ　一〇一号", Text(form, "lblReceivedAddress2"));
+            Assert.Equal("山田　太郎　様", Text(form, "lblReceivedName"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Save_WritesTheLayoutThatANewScreenReadsBack()
+        {
+            Start();
+            HaGaKiSet form = new HaGaKiSet();
+            Get<TextBox>(form, "txtReceivedAddress1Up").Text = "25";
+            Get<TextBox>(form, "txtHonorifics").Text = "殿";
+            Get<RichTextBox>(form, "rtbSendName").Text = "差出 花子";
+
+            Assert.True(new XMLHelper().CreateXML((ArrayList)Call(form, "GetParameters"), "縦テスト"));
+            form.Dispose();
+            ReadData.currentFileName = "縦テスト";
+            HaGaKiSet reopened = new HaGaKiSet();
+
+            Assert.Equal("25", Text(reopened, "txtReceivedAddress1Up"));
+            Assert.Equal("殿", Text(reopened, "txtHonorifics"));
+            Assert.Equal("差出 花子", Text(reopened, "rtbSendName"));
+            Assert.Equal("差出　花子", Text(reopened, "lblSendName"));
+            Assert.Equal("縦テスト", Text(reopened, "cbSetFile"));
+            Assert.Equal("縦書", new Common().GetWriteDirection("縦テスト"));
+            reopened.Dispose();
+        }
+
+        [Fact]
+        public void Horizontal_OpensWithASaved横書Layout()
+        {
+            Start();
+            XMLHelper xmlHelper = new XMLHelper();
+            ArrayList parameters = xmlHelper.SetDefaultValue("横書");
+            parameters[1] = "25";
+            parameters[21] = "御中";
+            Assert.True(xmlHelper.CreateXML(parameters, "横テスト"));
+            ReadData.currentFileName = "横テスト";
+
+            HaGaKiSet2 form = new HaGaKiSet2();
+
+            Assert.Equal("25", Text(form, "txtReceivedAddress1Up"));
+            Assert.Equal("御中", Text(form, "txtHonorifics"));
+            Assert.Equal("横テスト", Text(form, "cbSetFile"));
+            Assert.Equal("山田 太郎　御中", Text(form, "lblReceivedName"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void SwitchToHorizontal_OpensHaGaKiSet2WithTheSameValues()
+        {
+            Start();
+            HaGaKiSet form = new HaGaKiSet();
+            Get<TextBox>(form, "txtHonorifics").Text = "殿";
+            Get<TextBox>(form, "txtReceivedNameFontSize").Text = "30";
+            Get<TextBox>(form, "txtSendZipCode3").Text = "150";
+            Get<TextBox>(form, "txtSendZipCode4").Text = "0002";
+
+            Get<RadioButton>(form, "rbHorizontal").Checked = true;
+
+            HaGaKiSet2 horizontal = Application.OpenForms.OfType<HaGaKiSet2>().Single();
+            Assert.True(form.IsDisposed);
+            Assert.True(Get<RadioButton>(horizontal, "rbHorizontal").Checked);
+            Assert.Equal("殿", Text(horizontal, "txtHonorifics"));
+            Assert.Equal("30", Text(horizontal, "txtReceivedNameFontSize"));
+            Assert.Equal("0002", Text(horizontal, "txtSendZipCode4"));
+            Assert.Equal("2", Text(horizontal, "lblZipCode2_7"));
+            horizontal.Dispose();
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing.Printing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+using static Dorlaza.HaGaKiPrint.Tests.TestHelper;
+
+namespace Dorlaza.HaGaKiPrint.Tests
+{
+    public class PrintTests
+    {
+        [Fact]
+        public void Print_PrintsOnePagePerCheckedRecordAndLogsThem()
+        {
+            Start();
+            ReadData.dtCSVData.Rows[1]["IsCheck"] = "0";
+            XMLHelper xmlHelper = new XMLHelper();
+            Assert.True(xmlHelper.CreateXML(xmlHelper.SetDefaultValue("横書"), "印刷テスト"));
+            ReadData.currentFileName = "印刷テスト";
+
+            PrintSetup printSetup = new PrintSetup(new PrintDialog());
+            PrintDocument pdData = Get<PrintDocument>(printSetup, "pdData");
+            pdData.PrintController = new PreviewPrintController();
+            int pages = 0;
+            pdData.PrintPage += (sender, e) => pages++;
+            Call(printSetup, "ReadPrinData");
+            Call(printSetup, "ReadSetFile");
+            Call(printSetup, "insertData", new BackgroundWorker { WorkerReportsProgress = true });
+
+            Assert.Equal(2, pages);
+            Assert.Equal(new[] { "1000001山田 太郎", "1000003鈴木 一郎" },
+                File.ReadAllLines(@"C:\MAKISHISYS\HMOBJ\TEMP\ATENAPRT.txt", Encoding.GetEncoding("Shift-JIS")));
+            printSetup.Dispose();
+        }
+
+        [Fact]
+        public void Horizontal_ReceivedZipCodeUp_KeepsTheLeftValue()
+        {
+            Start();
+            HaGaKiSet2 form = new HaGaKiSet2();
+            Get<TextBox>(form, "txtReceivedZipCodeUp").Text = "10";
+
+            Call(form, "txtReceivedZipCodeUp_Leave", form, EventArgs.Empty);
+
+            Panel panel = Get<Panel>(form, "pnlReceivedZipCode");
+            Assert.Equal(common.ConvertMillimeterToPixel(Convert.ToInt32(Text(form, "txtReceivedZipCodeLeft"))), panel.Left);
+            Assert.Equal(common.ConvertMillimeterToPixel(10), panel.Top);
+            form.Dispose();
+        }
+    }
+}
