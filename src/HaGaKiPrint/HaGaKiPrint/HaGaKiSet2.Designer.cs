@@ -332,8 +332,8 @@ namespace Dorlaza.HaGaKiPrint {
                 this.txtSendAddress2FontName.Text = arrayLine1[31].ToString();
                 this.txtSendAddress2FontSize.Text = arrayLine1[32].ToString();
                 this.txtSendAddress2FontType.Text = arrayLine1[33].ToString();
-                this.txtSendZipCode3.Text = (arrayLine1[34].ToString()).Substring(0, 3);
-                this.txtSendZipCode4.Text = (arrayLine1[34].ToString()).Substring(3, 4);
+                this.txtSendZipCode3.Text = (arrayLine1[34].ToString()).PadRight(7).Substring(0, 3);
+                this.txtSendZipCode4.Text = (arrayLine1[34].ToString()).PadRight(7).Substring(3, 4);
                 this.txtSendZipCodeUp.Text = arrayLine1[35].ToString();
                 this.txtSendZipCodeLeft.Text = arrayLine1[36].ToString();
                 this.txtSendZipCodeFontName.Text = arrayLine1[37].ToString();
@@ -397,8 +397,8 @@ namespace Dorlaza.HaGaKiPrint {
                 this.txtSendAddress2FontName.Text = arrayLine1[31].ToString();
                 this.txtSendAddress2FontSize.Text = arrayLine1[32].ToString();
                 this.txtSendAddress2FontType.Text = arrayLine1[33].ToString();
-                this.txtSendZipCode3.Text = (arrayLine1[34].ToString()).Substring(0, 3);
-                this.txtSendZipCode4.Text = (arrayLine1[34].ToString()).Substring(3, 4);
+                this.txtSendZipCode3.Text = (arrayLine1[34].ToString()).PadRight(7).Substring(0, 3);
+                this.txtSendZipCode4.Text = (arrayLine1[34].ToString()).PadRight(7).Substring(3, 4);
                 this.txtSendZipCodeUp.Text = arrayLine1[35].ToString();
                 this.txtSendZipCodeLeft.Text = arrayLine1[36].ToString();
                 this.txtSendZipCodeFontName.Text = arrayLine1[37].ToString();
@@ -448,8 +448,8 @@ namespace Dorlaza.HaGaKiPrint {
                 this.txtSendAddress2FontName.Text = arrayParameters[31].ToString();
                 this.txtSendAddress2FontSize.Text = arrayParameters[32].ToString();
                 this.txtSendAddress2FontType.Text = arrayParameters[33].ToString();
-                this.txtSendZipCode3.Text = (arrayParameters[34].ToString()).Substring(0, 3);
-                this.txtSendZipCode4.Text = (arrayParameters[34].ToString()).Substring(3, 4);
+                this.txtSendZipCode3.Text = (arrayParameters[34].ToString()).PadRight(7).Substring(0, 3);
+                this.txtSendZipCode4.Text = (arrayParameters[34].ToString()).PadRight(7).Substring(3, 4);
                 this.txtSendZipCodeFontName.Text = arrayParameters[37].ToString();
                 this.txtSendZipCodeFontSize.Text = arrayParameters[38].ToString();
                 this.txtSendZipCodeFontType.Text = arrayParameters[39].ToString();

@@ -184,8 +184,8 @@ namespace Dorlaza.HaGaKiPrint
                 this.txtSendAddress2FontName.Text = arrayParameters[31].ToString();
                 this.txtSendAddress2FontSize.Text = arrayParameters[32].ToString();
                 this.txtSendAddress2FontType.Text = arrayParameters[33].ToString();
-                this.txtSendZipCode3.Text = arrayParameters[34].ToString().Substring(0, 3);
-                this.txtSendZipCode4.Text = arrayParameters[34].ToString().Substring(3, 4);
+                this.txtSendZipCode3.Text = arrayParameters[34].ToString().PadRight(7).Substring(0, 3);
+                this.txtSendZipCode4.Text = arrayParameters[34].ToString().PadRight(7).Substring(3, 4);
                 this.txtSendZipCodeUp.Text = arrayParameters[35].ToString();
                 this.txtSendZipCodeRight.Text = arrayParameters[36].ToString();
                 this.txtSendZipCodeFontName.Text = arrayParameters[37].ToString();
@@ -243,8 +243,8 @@ namespace Dorlaza.HaGaKiPrint
                 this.txtSendAddress2FontName.Text = arrayParameters[31].ToString();
                 this.txtSendAddress2FontSize.Text = arrayParameters[32].ToString();
                 this.txtSendAddress2FontType.Text = arrayParameters[33].ToString();
-                this.txtSendZipCode3.Text = arrayParameters[34].ToString().Substring(0, 3);
-                this.txtSendZipCode4.Text = arrayParameters[34].ToString().Substring(3, 4);
+                this.txtSendZipCode3.Text = arrayParameters[34].ToString().PadRight(7).Substring(0, 3);
+                this.txtSendZipCode4.Text = arrayParameters[34].ToString().PadRight(7).Substring(3, 4);
                 this.txtSendZipCodeFontName.Text = arrayParameters[37].ToString();
                 this.txtSendZipCodeFontSize.Text = arrayParameters[38].ToString();
                 this.txtSendZipCodeFontType.Text = arrayParameters[39].ToString();
@@ -369,8 +369,8 @@ namespace Dorlaza.HaGaKiPrint
                 this.txtSendAddress2FontName.Text = arrayParameters[31].ToString();
                 this.txtSendAddress2FontSize.Text = arrayParameters[32].ToString();
                 this.txtSendAddress2FontType.Text = arrayParameters[33].ToString();
-                this.txtSendZipCode3.Text = arrayParameters[34].ToString().Substring(0, 3);
-                this.txtSendZipCode4.Text = arrayParameters[34].ToString().Substring(3, 4);
+                this.txtSendZipCode3.Text = arrayParameters[34].ToString().PadRight(7).Substring(0, 3);
+                this.txtSendZipCode4.Text = arrayParameters[34].ToString().PadRight(7).Substring(3, 4);
                 this.txtSendZipCodeUp.Text = arrayParameters[35].ToString();
                 this.txtSendZipCodeRight.Text = arrayParameters[36].ToString();
                 this.txtSendZipCodeFontName.Text = arrayParameters[37].ToString();
@@ -480,13 +480,13 @@ namespace Dorlaza.HaGaKiPrint
                     this.lblZipCode2_5.Font = new Font(font, font.Style);
                     this.lblZipCode2_6.Font = new Font(font, font.Style);
                     this.lblZipCode2_7.Font = new Font(font, font.Style);
-                    this.lblZipCode2_1.Text = this.txtSendZipCode3.Text.Substring(0, 1);
-                    this.lblZipCode2_2.Text = this.txtSendZipCode3.Text.Substring(1, 1);
-                    this.lblZipCode2_3.Text = this.txtSendZipCode3.Text.Substring(2, 1);
-                    this.lblZipCode2_4.Text = this.txtSendZipCode4.Text.Substring(0, 1);
-                    this.lblZipCode2_5.Text = this.txtSendZipCode4.Text.Substring(1, 1);
-                    this.lblZipCode2_6.Text = this.txtSendZipCode4.Text.Substring(2, 1);
-                    this.lblZipCode2_7.Text = this.txtSendZipCode4.Text.Substring(3, 1);
+                    this.lblZipCode2_1.Text = this.txtSendZipCode3.Text.PadRight(3).Substring(0, 1);
+                    this.lblZipCode2_2.Text = this.txtSendZipCode3.Text.PadRight(3).Substring(1, 1);
+                    this.lblZipCode2_3.Text = this.txtSendZipCode3.Text.PadRight(3).Substring(2, 1);
+                    this.lblZipCode2_4.Text = this.txtSendZipCode4.Text.PadRight(4).Substring(0, 1);
+                    this.lblZipCode2_5.Text = this.txtSendZipCode4.Text.PadRight(4).Substring(1, 1);
+                    this.lblZipCode2_6.Text = this.txtSendZipCode4.Text.PadRight(4).Substring(2, 1);
+                    this.lblZipCode2_7.Text = this.txtSendZipCode4.Text.PadRight(4).Substring(3, 1);
                     this.pnlSendZipCode.Location = new Point(this.common.LayOutPanelWidth - this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtSendZipCodeRight.Text.Trim())) - this.lblZipCode2_1.Width - this.lblZipCode2_2.Width - this.lblZipCode2_3.Width - this.lblZipCode2_4.Width - this.lblZipCode2_5.Width - this.lblZipCode2_6.Width - this.lblZipCode2_7.Width - this.common.SplitWidth, this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtSendZipCodeUp.Text.Trim())));
                 }
             }

@@ -95,13 +95,13 @@ namespace Dorlaza.HaGaKiPrint
                     this.lblZipCode2_5.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
                     this.lblZipCode2_6.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
                     this.lblZipCode2_7.Font = new Font(receivedAddressFont, receivedAddressFont.Style);
-                    this.lblZipCode2_1.Text = txtSendZipCode3.Text.Substring(0, 1);
-                    this.lblZipCode2_2.Text = txtSendZipCode3.Text.Substring(1, 1);
-                    this.lblZipCode2_3.Text = txtSendZipCode3.Text.Substring(2, 1);
-                    this.lblZipCode2_4.Text = txtSendZipCode4.Text.Substring(0, 1);
-                    this.lblZipCode2_5.Text = txtSendZipCode4.Text.Substring(1, 1);
-                    this.lblZipCode2_6.Text = txtSendZipCode4.Text.Substring(2, 1);
-                    this.lblZipCode2_7.Text = txtSendZipCode4.Text.Substring(3, 1);
+                    this.lblZipCode2_1.Text = txtSendZipCode3.Text.PadRight(3).Substring(0, 1);
+                    this.lblZipCode2_2.Text = txtSendZipCode3.Text.PadRight(3).Substring(1, 1);
+                    this.lblZipCode2_3.Text = txtSendZipCode3.Text.PadRight(3).Substring(2, 1);
+                    this.lblZipCode2_4.Text = txtSendZipCode4.Text.PadRight(4).Substring(0, 1);
+                    this.lblZipCode2_5.Text = txtSendZipCode4.Text.PadRight(4).Substring(1, 1);
+                    this.lblZipCode2_6.Text = txtSendZipCode4.Text.PadRight(4).Substring(2, 1);
+                    this.lblZipCode2_7.Text = txtSendZipCode4.Text.PadRight(4).Substring(3, 1);
 
                     pnlSendZipCode.Location = new Point(common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeLeft.Text.Trim())), common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeUp.Text.Trim())));
                 }
