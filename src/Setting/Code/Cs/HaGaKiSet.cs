@@ -12,6 +12,12 @@ namespace Dorlaza.HaGaKiPrint
 		{
 			try 
 			{
+				//選択を外した場合（新規作成）は何もしない
+				if (this.cbSetFile.SelectedIndex == -1) 
+				{
+					return;
+				}
+
 				//レイアウト設定ファイルは存在   かつ
 				//レイアウト内容が変更されています。
 				//ならば，ファイルを保存してから
@@ -281,8 +287,8 @@ namespace Dorlaza.HaGaKiPrint
 				System.Collections.ArrayList values = xmlHelper.GetXMLValue(ReadData.currentFileName);
 				this.rtbSendAddress1.Text = values[22].ToString();
 				this.rtbSendAddress2.Text = values[28].ToString();
-				this.txtSendZipCode3.Text = values[34].ToString().Substring(0, 3);
-				this.txtSendZipCode4.Text = values[34].ToString().Substring(3, 4);
+				this.txtSendZipCode3.Text = values[34].ToString().PadRight(7).Substring(0, 3);
+				this.txtSendZipCode4.Text = values[34].ToString().PadRight(7).Substring(3, 4);
 				this.rtbSendName.Text = values[40].ToString();
 				if (values[46].ToString() == "1") 
 				{
