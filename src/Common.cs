@@ -345,7 +345,7 @@ namespace Dorlaza.HaGaKiPrint
             {
                 string filePath = Path.Combine(Application.StartupPath, "ErrorLog.txt");
                 File.Exists(filePath);
-                StreamWriter loopStreamWriter = new StreamWriter(filePath, false, Encoding.UTF8);
+                StreamWriter loopStreamWriter = new StreamWriter(filePath, true, Encoding.UTF8);
                 loopStreamWriter.WriteLine("{0}  {1}  {2}  {3}", DateTime.Now, className, eventName, exceptionMessage);
                 loopStreamWriter.Close();
             }
