@@ -269,9 +269,9 @@ namespace Dorlaza.HaGaKiPrint {
 			XmlDocument xXmldocument = new XmlDocument();
 			xXmldocument.XmlResolver = null;
 
-			xXmldocument.Load(filePath);
-
 			try {
+				xXmldocument.Load(filePath);
+
 				#region Get Setting
 				XmlNode xNode;
 				xNode = xXmldocument.SelectSingleNode("/HaGaKiPrint/TextDirection");
