@@ -42,6 +42,7 @@ namespace Dorlaza.HaGaKiPrint
         private void bgwInsertData_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             progressBar1.Value = e.ProgressPercentage;
+            lblPrintNum.Text = e.UserState + "件";
         }
 
         private void bgwInsertData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -92,11 +93,9 @@ namespace Dorlaza.HaGaKiPrint
                         }
                     
                         CheckForIllegalCrossThreadCalls = false;
-                        worker.ReportProgress((int)((float)i * count / MaxRecords), worker);
+                        worker.ReportProgress((int)((float)i * count / MaxRecords), i);
 
                         Printing(i);
-
-                        lblPrintNum.Text = i + "件";
 
                     }
                     catch (Exception ex1)
