@@ -452,6 +452,7 @@ namespace Dorlaza.HaGaKiPrint
                 }
 
                 printGrid = new PrintDialog();
+                printGrid.Document = pdData;
                 printGrid.UseEXDialog = true;
                 DialogResult re = printGrid.ShowDialog();
 
