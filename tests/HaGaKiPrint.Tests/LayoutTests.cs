@@ -88,6 +88,70 @@ namespace Dorlaza.HaGaKiPrint.Tests
         }
 
         [Fact]
+        public void Open_LastLayoutFileDeleted_ShowsTheDefaultsWithoutAnError()
+        {
+            Start();
+            ReadData.currentFileName = "削除済み";
+            HaGaKiSet form = null;
+
+            Assert.Equal("", Messages(() => form = new HaGaKiSet()));
+            Assert.Equal("22", Text(form, "txtReceivedAddress1Up"));
+            Assert.Equal("様", Text(form, "txtHonorifics"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void SetFile_SelectionCleared_ShowsNoError()
+        {
+            Start();
+            Assert.True(new XMLHelper().CreateXML(new XMLHelper().SetDefaultValue("縦書"), "縦テスト"));
+            ReadData.currentFileName = "縦テスト";
+            HaGaKiSet form = new HaGaKiSet();
+
+            Assert.Equal("", Messages(() => Get<ComboBox>(form, "cbSetFile").SelectedIndex = -1));
+            Assert.Equal("縦テスト", ReadData.currentFileName);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void SendZipCode_PartlyTyped_IsDrawnSavedReadBackAndSwitched()
+        {
+            Start();
+            HaGaKiSet form = new HaGaKiSet();
+            Get<TextBox>(form, "txtSendZipCode3").Text = "150";
+            Get<TextBox>(form, "txtSendZipCode4").Text = "2";
+            Get<TextBox>(form, "txtSendNameUp").Text = "90";
+            foreach (string name in new[] { "rtbSendAddress1", "rtbSendAddress2", "rtbSendName" })
+            {
+                Get<RichTextBox>(form, name).Text = "差出";
+            }
+
+            Assert.Equal("", Messages(() => Call(form, "DrawLayout")));
+            Assert.Equal("1502   ", string.Concat(Enumerable.Range(1, 7).Select(i => Text(form, "lblZipCode2_" + i))));
+            Assert.Equal(common.ConvertMillimeterToPixel(Convert.ToInt32(Text(form, "txtSendZipCodeUp"))), Get<Panel>(form, "pnlSendZipCode").Top);
+
+            Assert.True(new XMLHelper().CreateXML((ArrayList)Call(form, "GetParameters"), "郵便テスト"));
+            form.Dispose();
+            ReadData.currentFileName = "郵便テスト";
+            HaGaKiSet reopened = null;
+            Assert.Equal("", Messages(() => reopened = new HaGaKiSet()));
+            Assert.Equal("150", Text(reopened, "txtSendZipCode3"));
+            Assert.Equal("2", Text(reopened, "txtSendZipCode4").Trim());
+            Assert.Equal("90", Text(reopened, "txtSendNameUp"));
+            Assert.Equal("", Messages(() => Call(reopened, "btnNewSet_Click", reopened, EventArgs.Empty)));
+            Assert.Equal("150", Text(reopened, "txtSendZipCode3"));
+
+            Get<TextBox>(reopened, "txtSendZipCode3").Text = "";
+            Get<TextBox>(reopened, "txtSendZipCode4").Text = "";
+            Assert.Equal("", Messages(() => Get<RadioButton>(reopened, "rbHorizontal").Checked = true));
+            HaGaKiSet2 horizontal = Application.OpenForms.OfType<HaGaKiSet2>().Single();
+            Assert.Equal("", Text(horizontal, "txtSendZipCode3").Trim());
+            Get<TextBox>(horizontal, "txtSendZipCode4").Text = "";
+            Assert.Equal("", Messages(() => Call(horizontal, "DrawLayout")));
+            horizontal.Dispose();
+        }
+
+        [Fact]
         public void Horizontal_OpensWithASaved横書Layout()
         {
             Start();

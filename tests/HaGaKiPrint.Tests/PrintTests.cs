@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Printing;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static Dorlaza.HaGaKiPrint.Tests.TestHelper;
@@ -26,11 +28,22 @@ namespace Dorlaza.HaGaKiPrint.Tests
             pdData.PrintController = new PreviewPrintController();
             int pages = 0;
             pdData.PrintPage += (sender, e) => pages++;
-            Call(printSetup, "ReadPrinData");
-            Call(printSetup, "ReadSetFile");
-            Call(printSetup, "insertData", new BackgroundWorker { WorkerReportsProgress = true });
+            int screenThread = Thread.CurrentThread.ManagedThreadId;
+            List<string> counts = new List<string>();
+            Get<Label>(printSetup, "lblPrintNum").TextChanged += (sender, e) => counts.Add(Text(printSetup, "lblPrintNum") + (Thread.CurrentThread.ManagedThreadId == screenThread ? "" : " 別スレッド"));
+            BackgroundWorker worker = Get<BackgroundWorker>(printSetup, "bgwInsertData");
+            // 終了時の設定ファイル書き込みはテストホストに無いので外す
+            worker.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), printSetup, "bgwInsertData_RunWorkerCompleted");
+
+            printSetup.Show();
+            for (int i = 0; i < 1000 && worker.IsBusy; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
 
             Assert.Equal(2, pages);
+            Assert.Equal(new[] { "1件", "2件" }, counts);
             Assert.Equal(new[] { "1000001山田 太郎", "1000003鈴木 一郎" },
                 File.ReadAllLines(@"C:\MAKISHISYS\HMOBJ\TEMP\ATENAPRT.txt", Encoding.GetEncoding("Shift-JIS")));
             printSetup.Dispose();

@@ -20,6 +20,18 @@ namespace Dorlaza.HaGaKiPrint.Tests
         }
 
         [Fact]
+        public void ExceptionLog_KeepsEveryEntry()
+        {
+            Common common = new Common();
+            common.WriteExceptionLog("一件目", "Test", "ExceptionLog");
+            common.WriteExceptionLog("二件目", "Test", "ExceptionLog");
+
+            string log = System.IO.File.ReadAllText(System.IO.Path.Combine(Application.StartupPath, "ErrorLog.txt"));
+            Assert.Contains("Test  ExceptionLog  一件目", log);
+            Assert.Contains("Test  ExceptionLog  二件目", log);
+        }
+
+        [Fact]
         public void Select_AllNoneAndRowClick_ChangeIsCheckAndSelectedCount()
         {
             ReadData form = Start();

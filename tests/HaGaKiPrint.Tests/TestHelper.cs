@@ -1,7 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -55,6 +59,28 @@ namespace Dorlaza.HaGaKiPrint.Tests
         internal static string Text(object target, string name)
         {
             return Get<System.Windows.Forms.Control>(target, name).Text;
+        }
+
+        /// <summary>
+        /// 操作中に出たメッセージボックスの本文（出なければ空）。出たものはテストが止まらないように閉じる
+        /// </summary>
+        internal static string Messages(Action action)
+        {
+            List<string> shown = new List<string>();
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+                    {
+                        shown.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box)));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return string.Join("\n", shown);
         }
 
         /// <summary>
