@@ -3,7 +3,7 @@ namespace Dorlaza.HaGaKiPrint {
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    /// <filename>HaGaKiSet2.Designer.cs</filename>
+    /// <filename>HaGaKiSet2.cs</filename>
     /// <date>2013-06-13</date>
     /// <summary>
     /// 「葉書」印刷レイアウト仕様画面。
