@@ -68,7 +68,7 @@ namespace Dorlaza.HaGaKiPrint
         {
             try
             {
-                ReadPrinData();
+                ReadPrintData();
                 ReadSetFile();
                 bgwInsertData.RunWorkerAsync(count);
             }
@@ -935,7 +935,7 @@ namespace Dorlaza.HaGaKiPrint
 
 
         // データを取得する
-        private void ReadPrinData()
+        private void ReadPrintData()
         {
             try
             {
@@ -948,7 +948,7 @@ namespace Dorlaza.HaGaKiPrint
             }
             catch (Exception ex)
             {
-                common.WriteExceptionLog(ex.Message, "PrintSetup", "ReadPrinData");
+                common.WriteExceptionLog(ex.Message, "PrintSetup", "ReadPrintData");
                 MessageBox.Show("下記の原因があって、操作は中止られます。誠に申し訳ございません。" + "\n" + ex.Message);
             }
         }
