@@ -282,7 +282,7 @@ namespace Dorlaza.HaGaKiPrint
         /// <param name="font">フォント</param>
         /// <param name="text">文字列</param>
         /// <returns>文字列のpixel値</returns>
-        public int GetTextHieght(Font font, string text)
+        public int GetTextHeight(Font font, string text)
         {
             return (GetFontHeight(font)) * text.Length;
         }

@@ -141,13 +141,13 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     if (this.lblReceivedAddress1.Font.Size < 20)
                     {
-                        this.offsetDown = this.lblReceivedAddress1.Height - this.common.GetTextHieght(
+                        this.offsetDown = this.lblReceivedAddress1.Height - this.common.GetTextHeight(
                                font,
                                lblReceivedAddress1.Text) - 4;
                     }
                     else
                     {
-                        this.offsetDown = this.lblReceivedAddress1.Height - this.common.GetTextHieght(
+                        this.offsetDown = this.lblReceivedAddress1.Height - this.common.GetTextHeight(
                                font,
                                lblReceivedAddress1.Text) - 6;
                     }
@@ -238,11 +238,11 @@ namespace Dorlaza.HaGaKiPrint
 
                     if (this.lblReceivedAddress2.Font.Size < 20)
                     {
-                        this.offsetUp = this.lblReceivedAddress2.Height - this.common.GetTextHieght(font, lblReceivedAddress2.Text) - 4;
+                        this.offsetUp = this.lblReceivedAddress2.Height - this.common.GetTextHeight(font, lblReceivedAddress2.Text) - 4;
                     }
                     else
                     {
-                        this.offsetUp = this.lblReceivedAddress2.Height - this.common.GetTextHieght(font, lblReceivedAddress2.Text) - 6;
+                        this.offsetUp = this.lblReceivedAddress2.Height - this.common.GetTextHeight(font, lblReceivedAddress2.Text) - 6;
                     }
                 }
 
@@ -325,11 +325,11 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     if (this.lblReceivedName.Font.Size < 20)
                     {
-                        this.offsetDown = this.lblReceivedName.Height - this.common.GetTextHieght(font, lblReceivedName.Text) - 4;
+                        this.offsetDown = this.lblReceivedName.Height - this.common.GetTextHeight(font, lblReceivedName.Text) - 4;
                     }
                     else
                     {
-                        this.offsetDown = this.lblReceivedName.Height - this.common.GetTextHieght(font, lblReceivedName.Text) - 6;
+                        this.offsetDown = this.lblReceivedName.Height - this.common.GetTextHeight(font, lblReceivedName.Text) - 6;
                     }
                     
                     this.offsetUp = this.lblReceivedName.Top - this.pnlReceivedZipCode.Top - common.ZipCodeHeightPixel;
@@ -416,11 +416,11 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     if (this.lblSendAddress1.Font.Size < 20)
                     {
-                        this.offsetDown = this.lblSendAddress1.Height - this.common.GetTextHieght(font, lblSendAddress1.Text) - 4;
+                        this.offsetDown = this.lblSendAddress1.Height - this.common.GetTextHeight(font, lblSendAddress1.Text) - 4;
                     }
                     else
                     {
-                        this.offsetDown = this.lblSendAddress1.Height - this.common.GetTextHieght(font, lblSendAddress1.Text) - 6;
+                        this.offsetDown = this.lblSendAddress1.Height - this.common.GetTextHeight(font, lblSendAddress1.Text) - 6;
                     }
 
                     this.offsetUp = this.lblSendAddress1.Top - this.pnlReceivedZipCode.Top - common.ZipCodeHeightPixel;
@@ -507,11 +507,11 @@ namespace Dorlaza.HaGaKiPrint
                     this.offsetDown = this.pnlSendZipCode.Top - this.pnlReceivedZipCode.Top - common.ZipCodeHeightPixel - this.lblSendAddress2.Height;
                     if (this.lblSendAddress2.Font.Size < 20)
                     {
-                        this.offsetUp = this.lblSendAddress2.Height - this.common.GetTextHieght(font, lblSendAddress2.Text) - 4;
+                        this.offsetUp = this.lblSendAddress2.Height - this.common.GetTextHeight(font, lblSendAddress2.Text) - 4;
                     }
                     else
                     {
-                        this.offsetUp = this.lblSendAddress2.Height - this.common.GetTextHieght(font, lblSendAddress2.Text) - 6;
+                        this.offsetUp = this.lblSendAddress2.Height - this.common.GetTextHeight(font, lblSendAddress2.Text) - 6;
                     }
                 }
             }
@@ -594,11 +594,11 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     if (this.lblSendName.Font.Size < 20)
                     {
-                        this.offsetDown = this.lblSendName.Height - this.common.GetTextHieght(font, lblSendName.Text) - 4;
+                        this.offsetDown = this.lblSendName.Height - this.common.GetTextHeight(font, lblSendName.Text) - 4;
                     }
                     else
                     {
-                        this.offsetDown = this.lblSendName.Height - this.common.GetTextHieght(font, lblSendName.Text) - 6;
+                        this.offsetDown = this.lblSendName.Height - this.common.GetTextHeight(font, lblSendName.Text) - 6;
                     }
 
                     this.offsetUp = this.lblSendName.Top - this.pnlReceivedZipCode.Top - common.ZipCodeHeightPixel;
@@ -832,7 +832,7 @@ namespace Dorlaza.HaGaKiPrint
 
                     if (this.lblReceivedAddress1.Top < this.pnlReceivedZipCode.Bottom ||
                             this.lblReceivedAddress1.Top > (this.pnlSendZipCode.Top -
-                            this.common.GetTextHieght(new Font(this.lblReceivedAddress1.Font.Name, 1, this.lblReceivedAddress1.Font.Style), this.lblReceivedAddress1.Text)))
+                            this.common.GetTextHeight(new Font(this.lblReceivedAddress1.Font.Name, 1, this.lblReceivedAddress1.Font.Style), this.lblReceivedAddress1.Text)))
                     {
                         System.Windows.Forms.MessageBox.Show("入力値無効。正しい値を入力してください。" + "\n" + "値の範囲「例：" + this.ReturnMessageUpDown(this.pnlReceivedZipCode.Bottom, this.pnlSendZipCode.Top,
                             this.lblReceivedAddress1.Font, this.lblReceivedAddress1, true) + "」",
