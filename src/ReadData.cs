@@ -139,13 +139,13 @@ namespace Dorlaza.HaGaKiPrint
                             target = target.Replace(matchText, ",,");
                         }
                     }
-                    string[] targetSlip = target.Split(',');
+                    string[] targetSplit = target.Split(',');
 
-                    for (int i = 0; i < targetSlip.Length; i++)
+                    for (int i = 0; i < targetSplit.Length; i++)
                     {
                         if (!sl.ContainsKey(i))
                         {
-                            sl.Add(i, targetSlip[i]);
+                            sl.Add(i, targetSplit[i]);
                         }
                     }
 
