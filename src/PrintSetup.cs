@@ -15,7 +15,7 @@ namespace Dorlaza.HaGaKiPrint
         readonly Common common = new Common();
         readonly XMLHelper xmlhelper = new XMLHelper();
         
-        ArrayList arrrayParameters = new ArrayList();
+        ArrayList arrayParameters = new ArrayList();
         private DataTable dtPrintData = new DataTable();
         private StreamWriter printDetail = new StreamWriter(@"C:\MAKISHISYS\HMOBJ\TEMP\ATENAPRT.txt", false, Encoding.GetEncoding("Shift-JIS"));
         DataRow drPrintData;
@@ -202,83 +202,83 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     addressString1 = common.ConvertNarrowToWide(common.ChangeNumber(drPrintData["Address1"].ToString().Trim()));
                     addressString2 = common.ConvertNarrowToWide(common.ChangeNumber(drPrintData["Address2"].ToString().Trim()));
-                    companyName1String = common.ConvertNarrowToWide(common.ChangeNumber(arrrayParameters[22].ToString().Trim()));
-                    companyName2String = common.ConvertNarrowToWide(common.ChangeNumber(arrrayParameters[28].ToString().Trim()));
+                    companyName1String = common.ConvertNarrowToWide(common.ChangeNumber(arrayParameters[22].ToString().Trim()));
+                    companyName2String = common.ConvertNarrowToWide(common.ChangeNumber(arrayParameters[28].ToString().Trim()));
                     peopleNameString = common.ConvertNarrowToWide(common.Changeline(peopleNameString));
                 }
                 else
                 {
                     addressString1 = drPrintData["Address1"].ToString().Trim();
                     addressString2 = drPrintData["Address2"].ToString().Trim();
-                    companyName1String = arrrayParameters[22].ToString().Trim();
-                    companyName2String = arrrayParameters[28].ToString().Trim();
+                    companyName1String = arrayParameters[22].ToString().Trim();
+                    companyName2String = arrayParameters[28].ToString().Trim();
                     peopleNameString = common.ConvertNarrowToWide(peopleNameString);
                 }
 
                 // 住所１フォント
-                Font address1Font = new Font(arrrayParameters[3].ToString(),
-                                                        float.Parse(arrrayParameters[4].ToString()),
-                                                        common.ConvertFontStyle(arrrayParameters[5].ToString().Trim()));
-                float fontToBottom1 = float.Parse(arrrayParameters[1].ToString());
-                float fontToLeft1 = float.Parse(arrrayParameters[2].ToString());
+                Font address1Font = new Font(arrayParameters[3].ToString(),
+                                                        float.Parse(arrayParameters[4].ToString()),
+                                                        common.ConvertFontStyle(arrayParameters[5].ToString().Trim()));
+                float fontToBottom1 = float.Parse(arrayParameters[1].ToString());
+                float fontToLeft1 = float.Parse(arrayParameters[2].ToString());
 
                 // 住所２フォント
-                Font address2Font = new Font(arrrayParameters[8].ToString(),
-                                                        float.Parse(arrrayParameters[9].ToString()),
-                                                        common.ConvertFontStyle(arrrayParameters[10].ToString().Trim()));
-                float fontToBottom2 = float.Parse(arrrayParameters[6].ToString());
-                float fontToLeft2 = float.Parse(arrrayParameters[7].ToString());
+                Font address2Font = new Font(arrayParameters[8].ToString(),
+                                                        float.Parse(arrayParameters[9].ToString()),
+                                                        common.ConvertFontStyle(arrayParameters[10].ToString().Trim()));
+                float fontToBottom2 = float.Parse(arrayParameters[6].ToString());
+                float fontToLeft2 = float.Parse(arrayParameters[7].ToString());
 
                 // 郵便番号　 ０のフォント
-                Font zipCodeMaruFont = new Font(arrrayParameters[13].ToString(),
-                                                        float.Parse(arrrayParameters[14].ToString()),
-                                                        common.ConvertFontStyle(arrrayParameters[15].ToString().Trim()));
-                float fontToBottom3 = float.Parse(arrrayParameters[11].ToString());
-                float fontToLeft3 = float.Parse(arrrayParameters[12].ToString());
+                Font zipCodeMaruFont = new Font(arrayParameters[13].ToString(),
+                                                        float.Parse(arrayParameters[14].ToString()),
+                                                        common.ConvertFontStyle(arrayParameters[15].ToString().Trim()));
+                float fontToBottom3 = float.Parse(arrayParameters[11].ToString());
+                float fontToLeft3 = float.Parse(arrayParameters[12].ToString());
 
                 // 名前 フォント
-                Font peopleNameFont = new Font(arrrayParameters[18].ToString(),
-                                                        float.Parse(arrrayParameters[19].ToString()),
-                                                        common.ConvertFontStyle(arrrayParameters[20].ToString().Trim()));
-                float fontToBottom4 = float.Parse(arrrayParameters[16].ToString());
-                float fontToLeft4 = float.Parse(arrrayParameters[17].ToString());
-                peopleNameString = peopleNameString + "　" + arrrayParameters[21].ToString().Trim();
+                Font peopleNameFont = new Font(arrayParameters[18].ToString(),
+                                                        float.Parse(arrayParameters[19].ToString()),
+                                                        common.ConvertFontStyle(arrayParameters[20].ToString().Trim()));
+                float fontToBottom4 = float.Parse(arrayParameters[16].ToString());
+                float fontToLeft4 = float.Parse(arrayParameters[17].ToString());
+                peopleNameString = peopleNameString + "　" + arrayParameters[21].ToString().Trim();
 
                 // 会社名称１　フォント                
-                Font companyName1Font = new Font(arrrayParameters[25].ToString(),
-                                                        float.Parse(arrrayParameters[26].ToString()),
-                                                        common.ConvertFontStyle(arrrayParameters[27].ToString().Trim()));
-                float fontToBottom5 = float.Parse(arrrayParameters[23].ToString());
-                float fontToLeft5 = float.Parse(arrrayParameters[24].ToString());
+                Font companyName1Font = new Font(arrayParameters[25].ToString(),
+                                                        float.Parse(arrayParameters[26].ToString()),
+                                                        common.ConvertFontStyle(arrayParameters[27].ToString().Trim()));
+                float fontToBottom5 = float.Parse(arrayParameters[23].ToString());
+                float fontToLeft5 = float.Parse(arrayParameters[24].ToString());
 
                 // 会社名称２フォント                
-                Font companyName2Font = new Font(arrrayParameters[31].ToString(),
-                                                        float.Parse(arrrayParameters[32].ToString()),
-                                                        common.ConvertFontStyle(arrrayParameters[33].ToString().Trim()));
-                float fontToBottom6 = float.Parse(arrrayParameters[29].ToString());
-                float fontToLeft6 = float.Parse(arrrayParameters[30].ToString());
+                Font companyName2Font = new Font(arrayParameters[31].ToString(),
+                                                        float.Parse(arrayParameters[32].ToString()),
+                                                        common.ConvertFontStyle(arrayParameters[33].ToString().Trim()));
+                float fontToBottom6 = float.Parse(arrayParameters[29].ToString());
+                float fontToLeft6 = float.Parse(arrayParameters[30].ToString());
 
                 //郵便番号　フォント
-                Font zipCode2Font = new Font(arrrayParameters[37].ToString(),
-                                                        float.Parse(arrrayParameters[38].ToString()),
-                                                        common.ConvertFontStyle(arrrayParameters[39].ToString().Trim()));
-                float fontToBottom7 = float.Parse(arrrayParameters[35].ToString());
-                float fontToLeft7 = float.Parse(arrrayParameters[36].ToString());
-                string zipCode2String = arrrayParameters[34].ToString().Trim();
+                Font zipCode2Font = new Font(arrayParameters[37].ToString(),
+                                                        float.Parse(arrayParameters[38].ToString()),
+                                                        common.ConvertFontStyle(arrayParameters[39].ToString().Trim()));
+                float fontToBottom7 = float.Parse(arrayParameters[35].ToString());
+                float fontToLeft7 = float.Parse(arrayParameters[36].ToString());
+                string zipCode2String = arrayParameters[34].ToString().Trim();
 
                 // 店舗名称フォント　
-                Font shopNameFont = new Font(arrrayParameters[43].ToString(),
-                                                        float.Parse(arrrayParameters[44].ToString()),
-                                                        common.ConvertFontStyle(arrrayParameters[45].ToString().Trim()));
-                float fontToBottom8 = float.Parse(arrrayParameters[41].ToString());
-                float fontToLeft8 = float.Parse(arrrayParameters[42].ToString());
-                string shopNameString = arrrayParameters[40].ToString().Trim();
+                Font shopNameFont = new Font(arrayParameters[43].ToString(),
+                                                        float.Parse(arrayParameters[44].ToString()),
+                                                        common.ConvertFontStyle(arrayParameters[45].ToString().Trim()));
+                float fontToBottom8 = float.Parse(arrayParameters[41].ToString());
+                float fontToLeft8 = float.Parse(arrayParameters[42].ToString());
+                string shopNameString = arrayParameters[40].ToString().Trim();
 
                 if (writeDirection == "縦書")
                 {
                     shopNameString = common.ConvertNarrowToWide(common.Changeline(shopNameString));
                 }
-                string printType = arrrayParameters[46].ToString();
+                string printType = arrayParameters[46].ToString();
 
 
 
@@ -296,9 +296,9 @@ namespace Dorlaza.HaGaKiPrint
                         if (common.GetCalculateLength(addressString1) >= maxNum)
                         {
                             float minSize1 = common.CalculateFontSize2(addressString1, printWordNum,
-                                                            arrrayParameters[3].ToString(),
-                                                            common.ConvertFontStyle(arrrayParameters[5].ToString().Trim()), (int)address1Font.Size);
-                            address1Font = new Font(arrrayParameters[3].ToString(), minSize1, common.ConvertFontStyle(arrrayParameters[5].ToString().Trim()));
+                                                            arrayParameters[3].ToString(),
+                                                            common.ConvertFontStyle(arrayParameters[5].ToString().Trim()), (int)address1Font.Size);
+                            address1Font = new Font(arrayParameters[3].ToString(), minSize1, common.ConvertFontStyle(arrayParameters[5].ToString().Trim()));
                             minSize = minSize1;
                         }
                         else
@@ -322,24 +322,24 @@ namespace Dorlaza.HaGaKiPrint
                         if (addressString2.Length >= maxNum)
                         {
                             float minSize2 = common.CalculateFontSize2(addressString2, printWordNum,
-                                                          arrrayParameters[8].ToString(),
-                                                          common.ConvertFontStyle(arrrayParameters[10].ToString().Trim()),
+                                                          arrayParameters[8].ToString(),
+                                                          common.ConvertFontStyle(arrayParameters[10].ToString().Trim()),
                                                           (int)address2Font.Size);
                             if (minSize2 > minSize)
                             {
                                 minSize2 = minSize;
                             }
-                            address2Font = new Font(arrrayParameters[8].ToString(),
+                            address2Font = new Font(arrayParameters[8].ToString(),
                                                           minSize2,
-                                                          common.ConvertFontStyle(arrrayParameters[10].ToString().Trim()));
+                                                          common.ConvertFontStyle(arrayParameters[10].ToString().Trim()));
                         }
                         else
                         {
                             if (address2Font.Size > minSize)
                             {
-                                address2Font = new Font(arrrayParameters[8].ToString(),
+                                address2Font = new Font(arrayParameters[8].ToString(),
                                                            minSize,
-                                                           common.ConvertFontStyle(arrrayParameters[10].ToString().Trim()));
+                                                           common.ConvertFontStyle(arrayParameters[10].ToString().Trim()));
                             }
                         }
 
@@ -408,9 +408,9 @@ namespace Dorlaza.HaGaKiPrint
 
                         {
                             float minSize3 = common.CalculateFontSize2(peopleNameString, printWordNum,
-                                                            arrrayParameters[18].ToString(),
-                                                            common.ConvertFontStyle(arrrayParameters[20].ToString().Trim()), (int)peopleNameFont.Size);
-                            peopleNameFont = new Font(arrrayParameters[18].ToString(), minSize3, common.ConvertFontStyle(arrrayParameters[20].ToString().Trim()));
+                                                            arrayParameters[18].ToString(),
+                                                            common.ConvertFontStyle(arrayParameters[20].ToString().Trim()), (int)peopleNameFont.Size);
+                            peopleNameFont = new Font(arrayParameters[18].ToString(), minSize3, common.ConvertFontStyle(arrayParameters[20].ToString().Trim()));
                         }
 
                         pageWidth = fontToBottom4;
@@ -430,10 +430,10 @@ namespace Dorlaza.HaGaKiPrint
                         if (companyName1String.Length >= maxNum)
                         {
                             float minSize4 = common.CalculateFontSize2(companyName1String, printWordNum,
-                                                            arrrayParameters[25].ToString(),
-                                                            common.ConvertFontStyle(arrrayParameters[27].ToString().Trim()), (int)companyName1Font.Size);
+                                                            arrayParameters[25].ToString(),
+                                                            common.ConvertFontStyle(arrayParameters[27].ToString().Trim()), (int)companyName1Font.Size);
                             minSize = minSize4;
-                            companyName1Font = new Font(arrrayParameters[25].ToString(), minSize4, common.ConvertFontStyle(arrrayParameters[27].ToString().Trim()));
+                            companyName1Font = new Font(arrayParameters[25].ToString(), minSize4, common.ConvertFontStyle(arrayParameters[27].ToString().Trim()));
                         }
                         else
                         {
@@ -457,24 +457,24 @@ namespace Dorlaza.HaGaKiPrint
                         if (companyName2String.Length >= maxNum)
                         {
                             float minSize5 = common.CalculateFontSize2(companyName2String, printWordNum,
-                                                            arrrayParameters[31].ToString(),
-                                                            common.ConvertFontStyle(arrrayParameters[33].ToString().Trim()),
+                                                            arrayParameters[31].ToString(),
+                                                            common.ConvertFontStyle(arrayParameters[33].ToString().Trim()),
                                                             (int)companyName2Font.Size);
                             if (minSize5 > minSize)
                             {
                                 minSize5 = minSize;
                             }
-                            companyName2Font = new Font(arrrayParameters[31].ToString(),
+                            companyName2Font = new Font(arrayParameters[31].ToString(),
                                                           minSize5,
-                                                          common.ConvertFontStyle(arrrayParameters[33].ToString().Trim()));
+                                                          common.ConvertFontStyle(arrayParameters[33].ToString().Trim()));
                         }
                         else
                         {
                             if (companyName2Font.Size > minSize)
                             {
-                                companyName2Font = new Font(arrrayParameters[31].ToString(),
+                                companyName2Font = new Font(arrayParameters[31].ToString(),
                                                            minSize,
-                                                           common.ConvertFontStyle(arrrayParameters[33].ToString().Trim()));
+                                                           common.ConvertFontStyle(arrayParameters[33].ToString().Trim()));
                             }
                         }
 
@@ -537,10 +537,10 @@ namespace Dorlaza.HaGaKiPrint
 
                         {
                             float minSize6 = common.CalculateFontSize2(shopNameString, printWordNum,
-                                                            arrrayParameters[43].ToString(),
-                                                            common.ConvertFontStyle(arrrayParameters[45].ToString().Trim()),
+                                                            arrayParameters[43].ToString(),
+                                                            common.ConvertFontStyle(arrayParameters[45].ToString().Trim()),
                                                             (int)shopNameFont.Size);
-                            shopNameFont = new Font(arrrayParameters[43].ToString(), minSize6, common.ConvertFontStyle(arrrayParameters[45].ToString().Trim()));
+                            shopNameFont = new Font(arrayParameters[43].ToString(), minSize6, common.ConvertFontStyle(arrayParameters[45].ToString().Trim()));
                         }
 
                         pageWidth = fontToBottom8;
@@ -565,13 +565,13 @@ namespace Dorlaza.HaGaKiPrint
                         if (addressString1.Length >= maxNum)
                         {
                             float minSize1 = common.CalculateFontSize(addressString1, printWordNum,
-                                                                 arrrayParameters[3].ToString(),
-                                                                 common.ConvertFontStyle(arrrayParameters[5].ToString().Trim()),
+                                                                 arrayParameters[3].ToString(),
+                                                                 common.ConvertFontStyle(arrayParameters[5].ToString().Trim()),
                                                                  (int)address1Font.Size);
                             minSize = minSize1;
-                            address1Font = new Font(arrrayParameters[3].ToString(),
+                            address1Font = new Font(arrayParameters[3].ToString(),
                                                           minSize1,
-                                                          common.ConvertFontStyle(arrrayParameters[5].ToString().Trim()));
+                                                          common.ConvertFontStyle(arrayParameters[5].ToString().Trim()));
                         }
                         else
                         {
@@ -618,24 +618,24 @@ namespace Dorlaza.HaGaKiPrint
                         if (addressString2.Length >= maxNum)
                         {
                             float minSize2 = common.CalculateFontSize(addressString2, printWordNum,
-                                                             arrrayParameters[8].ToString(),
-                                                             common.ConvertFontStyle(arrrayParameters[10].ToString().Trim()),
+                                                             arrayParameters[8].ToString(),
+                                                             common.ConvertFontStyle(arrayParameters[10].ToString().Trim()),
                                                              (int)address2Font.Size);
                             if (minSize2 > minSize)
                             {
                                 minSize2 = minSize;
                             }
-                            address2Font = new Font(arrrayParameters[8].ToString(),
+                            address2Font = new Font(arrayParameters[8].ToString(),
                                                           minSize2,
-                                                          common.ConvertFontStyle(arrrayParameters[10].ToString().Trim()));
+                                                          common.ConvertFontStyle(arrayParameters[10].ToString().Trim()));
                         }
                         else
                         {
                             if (address2Font.Size > minSize)
                             {
-                                address2Font = new Font(arrrayParameters[8].ToString(),
+                                address2Font = new Font(arrayParameters[8].ToString(),
                                                            minSize,
-                                                           common.ConvertFontStyle(arrrayParameters[10].ToString().Trim()));
+                                                           common.ConvertFontStyle(arrayParameters[10].ToString().Trim()));
                             }
                        }
 
@@ -712,12 +712,12 @@ namespace Dorlaza.HaGaKiPrint
                         if (peopleNameString.Length >= maxNum)
                         {
                             float minSize3 = common.CalculateFontSize(peopleNameString, printWordNum,
-                                                                 arrrayParameters[18].ToString(),
-                                                                 common.ConvertFontStyle(arrrayParameters[20].ToString().Trim()),
+                                                                 arrayParameters[18].ToString(),
+                                                                 common.ConvertFontStyle(arrayParameters[20].ToString().Trim()),
                                                                  (int)peopleNameFont.Size);
-                            peopleNameFont = new Font(arrrayParameters[18].ToString(),
+                            peopleNameFont = new Font(arrayParameters[18].ToString(),
                                                           minSize3,
-                                                          common.ConvertFontStyle(arrrayParameters[20].ToString().Trim()));
+                                                          common.ConvertFontStyle(arrayParameters[20].ToString().Trim()));
                         }
 
 
@@ -754,13 +754,13 @@ namespace Dorlaza.HaGaKiPrint
                         if (companyName1String.Length >= maxNum)
                         {
                             float minSize4 = common.CalculateFontSize(companyName1String, printWordNum,
-                                                                 arrrayParameters[25].ToString(),
-                                                                 common.ConvertFontStyle(arrrayParameters[27].ToString().Trim()),
+                                                                 arrayParameters[25].ToString(),
+                                                                 common.ConvertFontStyle(arrayParameters[27].ToString().Trim()),
                                                                  (int)companyName1Font.Size);
                             minSize = minSize4;
-                            companyName1Font = new Font(arrrayParameters[25].ToString(),
+                            companyName1Font = new Font(arrayParameters[25].ToString(),
                                                           minSize4,
-                                                          common.ConvertFontStyle(arrrayParameters[27].ToString().Trim()));
+                                                          common.ConvertFontStyle(arrayParameters[27].ToString().Trim()));
                         }
                         else
                         {
@@ -804,24 +804,24 @@ namespace Dorlaza.HaGaKiPrint
                         if (companyName2String.Length >= maxNum)
                         {
                             float minSize5 = common.CalculateFontSize(companyName2String, printWordNum,
-                                                             arrrayParameters[31].ToString(),
-                                                             common.ConvertFontStyle(arrrayParameters[33].ToString().Trim()),
+                                                             arrayParameters[31].ToString(),
+                                                             common.ConvertFontStyle(arrayParameters[33].ToString().Trim()),
                                                              (int)companyName2Font.Size);
                             if (minSize5 > minSize)
                             {
                                 minSize5 = minSize;
                             }
-                            companyName2Font = new Font(arrrayParameters[31].ToString(),
+                            companyName2Font = new Font(arrayParameters[31].ToString(),
                                                           minSize5,
-                                                          common.ConvertFontStyle(arrrayParameters[33].ToString().Trim()));
+                                                          common.ConvertFontStyle(arrayParameters[33].ToString().Trim()));
                         }
                         else
                         {
                             if (companyName2Font.Size > minSize)
                             {
-                                companyName2Font = new Font(arrrayParameters[31].ToString(),
+                                companyName2Font = new Font(arrayParameters[31].ToString(),
                                                            minSize,
-                                                           common.ConvertFontStyle(arrrayParameters[33].ToString().Trim()));
+                                                           common.ConvertFontStyle(arrayParameters[33].ToString().Trim()));
                             }
                         }
 
@@ -898,10 +898,10 @@ namespace Dorlaza.HaGaKiPrint
                         if (shopNameString.Length >= maxNum)
                         {
                             float minSize6 = common.CalculateFontSize(shopNameString, printWordNum,
-                                                           arrrayParameters[43].ToString(),
-                                                           common.ConvertFontStyle(arrrayParameters[45].ToString().Trim()),
+                                                           arrayParameters[43].ToString(),
+                                                           common.ConvertFontStyle(arrayParameters[45].ToString().Trim()),
                                                            (int)shopNameFont.Size);
-                            shopNameFont = new Font(arrrayParameters[43].ToString(), minSize6, common.ConvertFontStyle(arrrayParameters[45].ToString().Trim()));
+                            shopNameFont = new Font(arrayParameters[43].ToString(), minSize6, common.ConvertFontStyle(arrayParameters[45].ToString().Trim()));
                         }
 
                         SizeF charSize = gra.MeasureString(shopNameArray[0].ToString(), shopNameFont);
@@ -955,7 +955,7 @@ namespace Dorlaza.HaGaKiPrint
         // 設定ファイルを読む
         private void ReadSetFile()
         {
-            arrrayParameters = xmlhelper.GetXMLValue(ReadData.currentFileName);
+            arrayParameters = xmlhelper.GetXMLValue(ReadData.currentFileName);
         }
         public static void SetConfiguration(string key, string value)
         {
