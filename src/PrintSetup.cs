@@ -13,7 +13,7 @@ namespace Dorlaza.HaGaKiPrint
     public partial class PrintSetup : Form
     {
         readonly Common common = new Common();
-        readonly XMLHelper xmlhelper = new XMLHelper();
+        readonly XMLHelper xmlHelper = new XMLHelper();
         
         ArrayList arrayParameters = new ArrayList();
         private DataTable dtPrintData = new DataTable();
@@ -955,7 +955,7 @@ namespace Dorlaza.HaGaKiPrint
         // 設定ファイルを読む
         private void ReadSetFile()
         {
-            arrayParameters = xmlhelper.GetXMLValue(ReadData.currentFileName);
+            arrayParameters = xmlHelper.GetXMLValue(ReadData.currentFileName);
         }
         public static void SetConfiguration(string key, string value)
         {
