@@ -34,7 +34,7 @@ namespace Dorlaza.HaGaKiPrint
 
         private System.ComponentModel.IContainer components = null;
         private Label lblFileName;
-        private TextBox txtCSVData;
+        private TextBox txtFileName;
         private DataGridView dgvCSVData;
         private Button btnUnSelect;
         private Button btnClose;
@@ -73,7 +73,7 @@ namespace Dorlaza.HaGaKiPrint
             ReadFile();
 
             currentFileName = common.GetLastFileName().Trim();
-            txtCSVData.Text = currentFileName;
+            txtFileName.Text = currentFileName;
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace Dorlaza.HaGaKiPrint
             InitializeComponent();
 
             dgvCSVData.AutoGenerateColumns = false;
-            txtCSVData.Text = currentFileName;
+            txtFileName.Text = currentFileName;
             dgvCSVData.DataSource = dtCSVData.DefaultView;
             this.lblAddNum.Text = "住所件数：" + dgvCSVData.Rows.Count;
         }
@@ -329,7 +329,7 @@ namespace Dorlaza.HaGaKiPrint
                     MessageBox.Show("はがきレイアウト設定ファイルが存在しません。", "確認", MessageBoxButtons.OK);
                 }
 
-                string direction = common.GetWriteDirection(txtCSVData.Text.Trim());
+                string direction = common.GetWriteDirection(txtFileName.Text.Trim());
                 displayNum = 1;
                 if (dgvCSVData.SelectedRows[0].Cells["colCheck"].Value.ToString().ToLower() == "true")
                 {
@@ -533,7 +533,7 @@ namespace Dorlaza.HaGaKiPrint
             DataGridViewCellStyle noCellStyle = new DataGridViewCellStyle();
             DataGridViewCellStyle zipCodeCellStyle = new DataGridViewCellStyle();
             this.lblFileName = new Label();
-            this.txtCSVData = new TextBox();
+            this.txtFileName = new TextBox();
             this.dgvCSVData = new DataGridView();
             this.colCheck = new DataGridViewCheckBoxColumn();
             this.colNo = new DataGridViewTextBoxColumn();
@@ -562,15 +562,15 @@ namespace Dorlaza.HaGaKiPrint
             this.lblFileName.TabIndex = 6;
             this.lblFileName.Text = "印刷に使用するレイアウト設定ファイル";
             //
-            // txtCSVData
+            // txtFileName
             //
-            this.txtCSVData.Enabled = false;
-            this.txtCSVData.Location = new Point(207, 9);
-            this.txtCSVData.Name = "txtCSVData";
-            this.txtCSVData.ReadOnly = true;
-            this.txtCSVData.Size = new Size(214, 19);
-            this.txtCSVData.TabIndex = 7;
-            this.txtCSVData.TabStop = false;
+            this.txtFileName.Enabled = false;
+            this.txtFileName.Location = new Point(207, 9);
+            this.txtFileName.Name = "txtFileName";
+            this.txtFileName.ReadOnly = true;
+            this.txtFileName.Size = new Size(214, 19);
+            this.txtFileName.TabIndex = 7;
+            this.txtFileName.TabStop = false;
             //
             // dgvCSVData
             //
@@ -743,7 +743,7 @@ namespace Dorlaza.HaGaKiPrint
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnUnSelect);
             this.Controls.Add(this.dgvCSVData);
-            this.Controls.Add(this.txtCSVData);
+            this.Controls.Add(this.txtFileName);
             this.Controls.Add(this.lblFileName);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
