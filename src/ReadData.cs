@@ -43,7 +43,7 @@ namespace Dorlaza.HaGaKiPrint
         private Label lblAddNum;
         private Label lblSelectNum;
         private Button btnSelectAll;
-        private PrintDialog printGrid;
+        private PrintDialog printDialog;
         private System.Drawing.Printing.PrintDocument pdData;
         private DataGridViewCheckBoxColumn colCheck;
         private DataGridViewTextBoxColumn colNo;
@@ -451,14 +451,14 @@ namespace Dorlaza.HaGaKiPrint
                     MessageBox.Show("用紙サイズを「はがき」にできませんでした。手動で変更をお願いします。");
                 }
 
-                printGrid = new PrintDialog();
-                printGrid.Document = pdData;
-                printGrid.UseEXDialog = true;
-                DialogResult re = printGrid.ShowDialog();
+                printDialog = new PrintDialog();
+                printDialog.Document = pdData;
+                printDialog.UseEXDialog = true;
+                DialogResult re = printDialog.ShowDialog();
 
                 if (re == DialogResult.OK)
                 {
-                    PrintSetup printSetup = new PrintSetup(printGrid);
+                    PrintSetup printSetup = new PrintSetup(printDialog);
                     DialogResult reNextPage = printSetup.ShowDialog();
                     if (reNextPage == DialogResult.Cancel)
                     {
@@ -548,7 +548,7 @@ namespace Dorlaza.HaGaKiPrint
             this.lblAddNum = new Label();
             this.lblSelectNum = new Label();
             this.btnSelectAll = new Button();
-            this.printGrid = new PrintDialog();
+            this.printDialog = new PrintDialog();
             this.pdData = new System.Drawing.Printing.PrintDocument();
             ((System.ComponentModel.ISupportInitialize)(this.dgvCSVData)).BeginInit();
             this.SuspendLayout();
@@ -725,9 +725,9 @@ namespace Dorlaza.HaGaKiPrint
             this.btnSelectAll.UseVisualStyleBackColor = true;
             this.btnSelectAll.Click += new EventHandler(this.btnSelectAll_Click);
             //
-            // printGrid
+            // printDialog
             //
-            this.printGrid.UseEXDialog = true;
+            this.printDialog.UseEXDialog = true;
             //
             // ReadData
             //
