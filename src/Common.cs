@@ -270,9 +270,9 @@ namespace Dorlaza.HaGaKiPrint
         /// <returns>フォントの最大高さのpixel値</returns>
         public int GetFontHeight(Font font)
         {
-            using (Font sontText = new Font(font.Name, font.Size, font.Style))
+            using (Font heightFont = new Font(font.Name, font.Size, font.Style))
             {
-                return Convert.ToInt32(Math.Ceiling((double)sontText.GetHeight()));
+                return Convert.ToInt32(Math.Ceiling((double)heightFont.GetHeight()));
             }
         }
 
