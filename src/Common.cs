@@ -345,9 +345,9 @@ namespace Dorlaza.HaGaKiPrint
             {
                 string filePath = Path.Combine(Application.StartupPath, "ErrorLog.txt");
                 File.Exists(filePath);
-                StreamWriter loopStreamWriter = new StreamWriter(filePath, true, Encoding.UTF8);
-                loopStreamWriter.WriteLine("{0}  {1}  {2}  {3}", DateTime.Now, className, eventName, exceptionMessage);
-                loopStreamWriter.Close();
+                StreamWriter streamWriter = new StreamWriter(filePath, true, Encoding.UTF8);
+                streamWriter.WriteLine("{0}  {1}  {2}  {3}", DateTime.Now, className, eventName, exceptionMessage);
+                streamWriter.Close();
             }
             catch
             {
