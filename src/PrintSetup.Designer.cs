@@ -24,7 +24,7 @@ namespace Dorlaza.HaGaKiPrint
             this.lblPrintNum = new System.Windows.Forms.Label();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.pdData = new System.Drawing.Printing.PrintDocument();
-            this.bgwInsertData = new System.ComponentModel.BackgroundWorker();
+            this.bgwPrint = new System.ComponentModel.BackgroundWorker();
             this.SuspendLayout();
             // 
             // label1
@@ -101,13 +101,13 @@ namespace Dorlaza.HaGaKiPrint
             // 
             this.pdData.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.pdData_PrintPage);
             // 
-            // bgwInsertData
+            // bgwPrint
             // 
-            this.bgwInsertData.WorkerReportsProgress = true;
-            this.bgwInsertData.WorkerSupportsCancellation = true;
-            this.bgwInsertData.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwInsertData_DoWork);
-            this.bgwInsertData.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwInsertData_RunWorkerCompleted);
-            this.bgwInsertData.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgwInsertData_ProgressChanged);
+            this.bgwPrint.WorkerReportsProgress = true;
+            this.bgwPrint.WorkerSupportsCancellation = true;
+            this.bgwPrint.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwPrint_DoWork);
+            this.bgwPrint.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwPrint_RunWorkerCompleted);
+            this.bgwPrint.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgwPrint_ProgressChanged);
             // 
             // PrintSetup
             // 
@@ -141,6 +141,6 @@ namespace Dorlaza.HaGaKiPrint
         private System.Windows.Forms.Label lblPrintNum;
         private System.Windows.Forms.ProgressBar progressBar1;
         private System.Drawing.Printing.PrintDocument pdData;
-        private System.ComponentModel.BackgroundWorker bgwInsertData;
+        private System.ComponentModel.BackgroundWorker bgwPrint;
     }
 }

@@ -26,7 +26,7 @@ namespace Dorlaza.HaGaKiPrint
             InitializeComponent();
             PrintSet(printDialog);
         }
-        private void bgwInsertData_DoWork(object sender, DoWorkEventArgs e)
+        private void bgwPrint_DoWork(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker worker = sender as BackgroundWorker;
             insertData(worker);
@@ -39,13 +39,13 @@ namespace Dorlaza.HaGaKiPrint
         {
             pdData.PrinterSettings = printDialog.PrinterSettings;
         }
-        private void bgwInsertData_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void bgwPrint_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             progressBar1.Value = e.ProgressPercentage;
             lblPrintNum.Text = e.UserState + "件";
         }
 
-        private void bgwInsertData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bgwPrint_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
@@ -59,7 +59,7 @@ namespace Dorlaza.HaGaKiPrint
             }
             catch (Exception ex)
             {
-                common.WriteExceptionLog(ex.Message, "PrintSetup", "bgwInsertData_RunWorkerCompleted");
+                common.WriteExceptionLog(ex.Message, "PrintSetup", "bgwPrint_RunWorkerCompleted");
                 MessageBox.Show("下記の原因があって、操作は中止られます。誠に申し訳ございません。" + "\n" + ex.Message);
             }
         }
@@ -70,7 +70,7 @@ namespace Dorlaza.HaGaKiPrint
             {
                 ReadPrintData();
                 ReadSetFile();
-                bgwInsertData.RunWorkerAsync(count);
+                bgwPrint.RunWorkerAsync(count);
             }
             catch (Exception ex)
             {
@@ -118,7 +118,7 @@ namespace Dorlaza.HaGaKiPrint
         {
             try
             {
-                bgwInsertData.CancelAsync();
+                bgwPrint.CancelAsync();
             }
             catch (Exception ex)
             {

@@ -31,9 +31,9 @@ namespace Dorlaza.HaGaKiPrint.Tests
             int screenThread = Thread.CurrentThread.ManagedThreadId;
             List<string> counts = new List<string>();
             Get<Label>(printSetup, "lblPrintNum").TextChanged += (sender, e) => counts.Add(Text(printSetup, "lblPrintNum") + (Thread.CurrentThread.ManagedThreadId == screenThread ? "" : " 別スレッド"));
-            BackgroundWorker worker = Get<BackgroundWorker>(printSetup, "bgwInsertData");
+            BackgroundWorker worker = Get<BackgroundWorker>(printSetup, "bgwPrint");
             // 終了時の設定ファイル書き込みはテストホストに無いので外す
-            worker.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), printSetup, "bgwInsertData_RunWorkerCompleted");
+            worker.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), printSetup, "bgwPrint_RunWorkerCompleted");
 
             printSetup.Show();
             for (int i = 0; i < 1000 && worker.IsBusy; i++)
