@@ -29,7 +29,7 @@ namespace Dorlaza.HaGaKiPrint
         private void bgwPrint_DoWork(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker worker = sender as BackgroundWorker;
-            insertData(worker);
+            PrintRecords(worker);
             if ((worker.CancellationPending == true))
             {
                 e.Cancel = true;
@@ -78,7 +78,7 @@ namespace Dorlaza.HaGaKiPrint
                 MessageBox.Show("下記の原因があって、操作は中止られます。誠に申し訳ございません。" + "\n" + ex.Message);
             }
         }
-        private void insertData(BackgroundWorker worker)
+        private void PrintRecords(BackgroundWorker worker)
         {
             try
             {
@@ -110,7 +110,7 @@ namespace Dorlaza.HaGaKiPrint
             }
             catch (Exception ex)
             {
-                common.WriteExceptionLog(ex.Message, "PrintSetup", "insertData");
+                common.WriteExceptionLog(ex.Message, "PrintSetup", "PrintRecords");
                 MessageBox.Show("下記の原因があって、操作は中止られます。誠に申し訳ございません。" + "\n" + ex.Message);
             }
         }
