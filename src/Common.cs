@@ -555,7 +555,7 @@ namespace Dorlaza.HaGaKiPrint
 
         #region xmlデータ
         /// <summary>
-        /// RooredのXMLファイルから「書き方」を取る
+        /// レイアウト設定ファイル（.hagaki）のXMLから「書き方」を取る
         /// </summary>
         /// <param name="fileName">ファイル名</param>
         /// <returns>ファイルに書き方（縦書き・横書き）</returns>
