@@ -53,7 +53,7 @@ namespace Dorlaza.HaGaKiPrint
 					//横範囲オーバー判定
 					if (lblReceivedAddress1.Left < lblReceivedAddress2.Right)
 					{
-						MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + ReturnMessageLeftRight(this.lblReceivedAddress2.Right, 393, this.lblReceivedAddress1.Font) + "」", "確認", MessageBoxButtons.OK);
+						MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + ReturnMessageLeftRight(this.lblReceivedAddress2.Right, common.LayOutPanelWidth, this.lblReceivedAddress1.Font) + "」", "確認", MessageBoxButtons.OK);
 						txtReceivedAddress1Right.Focus();
 						txtReceivedAddress1Right.SelectAll();
 						txtReceivedAddress1Right.Text = beforeChangedValue[1];
@@ -71,7 +71,7 @@ namespace Dorlaza.HaGaKiPrint
 			{
 				common.WriteExceptionLog(ex.Message, "HaGaKiSet", "txtReceivedAddress1Right_Leave");
 
-				MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + ReturnMessageLeftRight(this.lblReceivedAddress2.Right, 393, this.lblReceivedAddress1.Font) + "」", "確認", MessageBoxButtons.OK);
+				MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + ReturnMessageLeftRight(this.lblReceivedAddress2.Right, common.LayOutPanelWidth, this.lblReceivedAddress1.Font) + "」", "確認", MessageBoxButtons.OK);
 
 				isModified = true;
 
