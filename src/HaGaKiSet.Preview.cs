@@ -800,7 +800,7 @@ namespace Dorlaza.HaGaKiPrint
                     System.Windows.Forms.MessageBox.Show("整数を入力してください",
                         "確認", MessageBoxButtons.OK);
                     this.txtReceivedAddress1Up.Focus();
-                    this.txtReceivedAddress1Up.Text = beforeChangedValue[0];
+                    this.txtReceivedAddress1Up.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress1Up];
                     return;
                 }
 
@@ -810,7 +810,7 @@ namespace Dorlaza.HaGaKiPrint
                     System.Windows.Forms.MessageBox.Show("0～148範囲の整数を入力してください",
                         "確認", MessageBoxButtons.OK);
                     this.txtReceivedAddress1Up.Focus();
-                    this.txtReceivedAddress1Up.Text = beforeChangedValue[0];
+                    this.txtReceivedAddress1Up.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress1Up];
                     return;
                 }
 
@@ -839,7 +839,7 @@ namespace Dorlaza.HaGaKiPrint
                             "確認", MessageBoxButtons.OK);
                         this.txtReceivedAddress1Up.Focus();
                         this.txtReceivedAddress1Up.SelectAll();
-                        this.txtReceivedAddress1Up.Text = beforeChangedValue[0];
+                        this.txtReceivedAddress1Up.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress1Up];
                         this.lblReceivedAddress1.Height = common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtSendZipCodeUp.Text.Trim())
                     - Convert.ToInt32(this.txtReceivedAddress1Up.Text.Trim()));
                         SetFont(this.lblReceivedAddress1, font);
@@ -861,7 +861,7 @@ namespace Dorlaza.HaGaKiPrint
                             "確認", MessageBoxButtons.OK);
                 this.txtReceivedAddress1Up.Focus();
                 this.txtReceivedAddress1Up.SelectAll();
-                this.txtReceivedAddress1Up.Text = beforeChangedValue[0];
+                this.txtReceivedAddress1Up.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress1Up];
                 this.isModified = true;
                 using (Font font = new Font(this.txtReceivedAddress1FontName.Text.Trim(),
                                       Convert.ToInt32(this.txtReceivedAddress1FontSize.Text.Trim()),

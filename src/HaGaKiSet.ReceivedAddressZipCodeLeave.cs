@@ -25,7 +25,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
 					txtReceivedAddress1Right.Focus();
-					txtReceivedAddress1Right.Text = beforeChangedValue[1];
+					txtReceivedAddress1Right.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress1Right];
 					return;
 				}
 
@@ -33,7 +33,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("0～100範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
 					txtReceivedAddress1Right.Focus();
-					txtReceivedAddress1Right.Text = beforeChangedValue[1];
+					txtReceivedAddress1Right.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress1Right];
 					return;
 				}
 
@@ -56,7 +56,7 @@ namespace Dorlaza.HaGaKiPrint
 						MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + ReturnMessageLeftRight(this.lblReceivedAddress2.Right, common.LayOutPanelWidth, this.lblReceivedAddress1.Font) + "」", "確認", MessageBoxButtons.OK);
 						txtReceivedAddress1Right.Focus();
 						txtReceivedAddress1Right.SelectAll();
-						txtReceivedAddress1Right.Text = beforeChangedValue[1];
+						txtReceivedAddress1Right.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress1Right];
 
 						SetFont(this.lblReceivedAddress1, tempLabelFont);
 
@@ -77,7 +77,7 @@ namespace Dorlaza.HaGaKiPrint
 
 				txtReceivedAddress1Right.Focus();
 				txtReceivedAddress1Right.SelectAll();
-				txtReceivedAddress1Right.Text = beforeChangedValue[1];
+				txtReceivedAddress1Right.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress1Right];
 
 				using (Font tempLabelFont = new Font(txtReceivedAddress1FontName.Text.Trim(), Convert.ToInt32(txtReceivedAddress1FontSize.Text.Trim()), common.ConvertFontStyle(txtReceivedAddress1FontType.Text.Trim())))
 				{
@@ -106,7 +106,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
 					txtReceivedAddress2Down.Focus();
-					txtReceivedAddress2Down.Text = beforeChangedValue[2];
+					txtReceivedAddress2Down.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress2Down];
 					return;
 				}
 
@@ -114,7 +114,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("0～148範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
 					txtReceivedAddress2Down.Focus();
-					txtReceivedAddress2Down.Text = beforeChangedValue[2];
+					txtReceivedAddress2Down.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress2Down];
 					return;
 				}
 
@@ -137,7 +137,7 @@ namespace Dorlaza.HaGaKiPrint
 
 						txtReceivedAddress2Down.Focus();
 						txtReceivedAddress2Down.SelectAll();
-						txtReceivedAddress2Down.Text = beforeChangedValue[2];
+						txtReceivedAddress2Down.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress2Down];
 
 						//プレビューの表示を変更
 						lblReceivedAddress2.Height = common.LayOutPanelHeight - common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedAddress2Down.Text.Trim())) - common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedZipCodeUp.Text.Trim())) - common.ZipCodeHeightPixel;
@@ -155,7 +155,7 @@ namespace Dorlaza.HaGaKiPrint
 
 				txtReceivedAddress2Down.Focus();
 				txtReceivedAddress2Down.SelectAll();
-				txtReceivedAddress2Down.Text = beforeChangedValue[2];
+				txtReceivedAddress2Down.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress2Down];
 
 				using (Font tempAddress2Font = new Font(txtReceivedAddress2FontName.Text.Trim(), Convert.ToInt32(txtReceivedAddress2FontSize.Text.Trim()), common.ConvertFontStyle(txtReceivedAddress2FontType.Text.Trim())))
 				{
@@ -178,7 +178,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
 					txtReceivedAddress2Right.Focus();
-					txtReceivedAddress2Right.Text = beforeChangedValue[3];
+					txtReceivedAddress2Right.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress2Right];
 					return;
 				}
 
@@ -186,7 +186,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("0～100範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
 					txtReceivedAddress2Right.Focus();
-					txtReceivedAddress2Right.Text = beforeChangedValue[3];
+					txtReceivedAddress2Right.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress2Right];
 					return;
 				}
 
@@ -204,7 +204,7 @@ namespace Dorlaza.HaGaKiPrint
 						MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + ReturnMessageLeftRight(this.lblReceivedName.Right, this.lblReceivedAddress1.Left, this.lblReceivedAddress2.Font) + "」", "確認", MessageBoxButtons.OK);
 						txtReceivedAddress2Right.Focus();
 						txtReceivedAddress2Right.SelectAll();
-						txtReceivedAddress2Right.Text = beforeChangedValue[3];
+						txtReceivedAddress2Right.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress2Right];
 
 						SetFont(this.lblReceivedAddress2, tempLabelFont);
 					}
@@ -220,7 +220,7 @@ namespace Dorlaza.HaGaKiPrint
 
 				txtReceivedAddress2Right.Focus();
 				txtReceivedAddress2Right.SelectAll();
-				txtReceivedAddress2Right.Text = beforeChangedValue[3];
+				txtReceivedAddress2Right.Text = beforeChangedValue[(int)settingTypeKind.ReceivedAddress2Right];
 
 				using (Font tempReceivedAddress2Font = new Font(txtReceivedAddress2FontName.Text.Trim(), Convert.ToInt32(txtReceivedAddress2FontSize.Text.Trim()), common.ConvertFontStyle(txtReceivedAddress2FontType.Text.Trim())))
 				{
@@ -244,7 +244,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
 					txtReceivedZipCodeUp.Focus();
-					txtReceivedZipCodeUp.Text = beforeChangedValue[4];
+					txtReceivedZipCodeUp.Text = beforeChangedValue[(int)settingTypeKind.ReceivedZipCodeUp];
 					return;
 				}
 
@@ -252,7 +252,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("0～148範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
 					txtReceivedZipCodeUp.Focus();
-					txtReceivedZipCodeUp.Text = beforeChangedValue[4];
+					txtReceivedZipCodeUp.Text = beforeChangedValue[(int)settingTypeKind.ReceivedZipCodeUp];
 					return;
 				}
 
@@ -341,7 +341,7 @@ namespace Dorlaza.HaGaKiPrint
 
 				txtReceivedZipCodeUp.Focus();
 				txtReceivedZipCodeUp.SelectAll();
-				txtReceivedZipCodeUp.Text = beforeChangedValue[4];
+				txtReceivedZipCodeUp.Text = beforeChangedValue[(int)settingTypeKind.ReceivedZipCodeUp];
 
 				using (Font tempLabelFont = new Font(txtReceivedZipCodeFontName.Text.Trim(), Convert.ToInt32(txtReceivedZipCodeFontSize.Text.Trim()), common.ConvertFontStyle(txtReceivedZipCodeFontType.Text.Trim())))
 				{
@@ -432,7 +432,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
 					txtReceivedZipCodeRight.Focus();
-					txtReceivedZipCodeRight.Text = beforeChangedValue[5];
+					txtReceivedZipCodeRight.Text = beforeChangedValue[(int)settingTypeKind.ReceivedZipCodeRight];
 					return;
 				}
 
@@ -440,7 +440,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("0～100範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
 					txtReceivedZipCodeRight.Focus();
-					txtReceivedZipCodeRight.Text = beforeChangedValue[5];
+					txtReceivedZipCodeRight.Text = beforeChangedValue[(int)settingTypeKind.ReceivedZipCodeRight];
 					return;
 				}
 
@@ -457,7 +457,7 @@ namespace Dorlaza.HaGaKiPrint
 						MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：0～" + (100 - common.ConvertPixelToMillimeter(pnlReceivedZipCode.Width) + 1) + "」", "確認", MessageBoxButtons.OK);
 						txtReceivedZipCodeRight.Focus();
 						txtReceivedZipCodeRight.SelectAll();
-						txtReceivedZipCodeRight.Text = beforeChangedValue[5];
+						txtReceivedZipCodeRight.Text = beforeChangedValue[(int)settingTypeKind.ReceivedZipCodeRight];
 
 						pnlReceivedZipCode.Location = new Point(common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedZipCodeRight.Text.Trim())) - lblZipCode1_1.Width - lblZipCode1_2.Width - lblZipCode1_3.Width - lblZipCode1_4.Width - lblZipCode1_5.Width - lblZipCode1_6.Width - lblZipCode1_7.Width - common.SplitWidth, common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedZipCodeUp.Text.Trim())));
 					}
@@ -473,7 +473,7 @@ namespace Dorlaza.HaGaKiPrint
 
 				txtReceivedZipCodeRight.Focus();
 				txtReceivedZipCodeRight.SelectAll();
-				txtReceivedZipCodeRight.Text = beforeChangedValue[5];
+				txtReceivedZipCodeRight.Text = beforeChangedValue[(int)settingTypeKind.ReceivedZipCodeRight];
 
 				using (Font tempLabelFont = new Font(txtReceivedZipCodeFontName.Text.Trim(), Convert.ToInt32(txtReceivedZipCodeFontSize.Text.Trim()), common.ConvertFontStyle(txtReceivedZipCodeFontType.Text.Trim())))
 				{

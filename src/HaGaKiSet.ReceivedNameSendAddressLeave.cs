@@ -31,7 +31,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
 					this.txtReceivedNameUp.Focus();
-					this.txtReceivedNameUp.Text = this.beforeChangedValue[6];
+					this.txtReceivedNameUp.Text = this.beforeChangedValue[(int)settingTypeKind.ReceivedNameUp];
 					return;
 				}
 
@@ -40,7 +40,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("0～148範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
 					this.txtReceivedNameUp.Focus();
-					this.txtReceivedNameUp.Text = this.beforeChangedValue[6];
+					this.txtReceivedNameUp.Text = this.beforeChangedValue[(int)settingTypeKind.ReceivedNameUp];
 					return;
 				}
 
@@ -61,7 +61,7 @@ namespace Dorlaza.HaGaKiPrint
 							"」", "確認", MessageBoxButtons.OK);
 						this.txtReceivedNameUp.Focus();
 						this.txtReceivedNameUp.SelectAll();
-						this.txtReceivedNameUp.Text = this.beforeChangedValue[6];
+						this.txtReceivedNameUp.Text = this.beforeChangedValue[(int)settingTypeKind.ReceivedNameUp];
 						this.lblReceivedName.Height = this.common.ConvertMillimeterToPixel(
 							Convert.ToInt32(this.txtSendZipCodeUp.Text.Trim()) - Convert.ToInt32(this.txtReceivedNameUp.Text.Trim()));
 						this.SetFont(this.lblReceivedName, font);
@@ -79,7 +79,7 @@ namespace Dorlaza.HaGaKiPrint
 				this.isModified = true;
 				this.txtReceivedNameUp.Focus();
 				this.txtReceivedNameUp.SelectAll();
-				this.txtReceivedNameUp.Text = this.beforeChangedValue[6];
+				this.txtReceivedNameUp.Text = this.beforeChangedValue[(int)settingTypeKind.ReceivedNameUp];
 				using (Font font = new Font(this.txtReceivedNameFontName.Text.Trim(), Convert.ToInt32(this.txtReceivedNameFontSize.Text.Trim()), this.common.ConvertFontStyle(this.txtReceivedNameFontType.Text.Trim())))
 				{
 					this.lblReceivedName.Height = this.common.ConvertMillimeterToPixel(
@@ -104,7 +104,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
 					this.txtReceivedNameRight.Focus();
-					this.txtReceivedNameRight.Text = this.beforeChangedValue[7];
+					this.txtReceivedNameRight.Text = this.beforeChangedValue[(int)settingTypeKind.ReceivedNameRight];
 					return;
 				}
 
@@ -113,7 +113,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("0～100範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
 					this.txtReceivedNameRight.Focus();
-					this.txtReceivedNameRight.Text = this.beforeChangedValue[7];
+					this.txtReceivedNameRight.Text = this.beforeChangedValue[(int)settingTypeKind.ReceivedNameRight];
 					return;
 				}
 
@@ -130,7 +130,7 @@ namespace Dorlaza.HaGaKiPrint
 							"」", "確認", MessageBoxButtons.OK);
 						this.txtReceivedNameRight.Focus();
 						this.txtReceivedNameRight.SelectAll();
-						this.txtReceivedNameRight.Text = this.beforeChangedValue[7];
+						this.txtReceivedNameRight.Text = this.beforeChangedValue[(int)settingTypeKind.ReceivedNameRight];
 						this.SetFont(this.lblReceivedName, font);
 					}
 				}
@@ -146,7 +146,7 @@ namespace Dorlaza.HaGaKiPrint
 				this.isModified = true;
 				this.txtReceivedNameRight.Focus();
 				this.txtReceivedNameRight.SelectAll();
-				this.txtReceivedNameRight.Text = this.beforeChangedValue[7];
+				this.txtReceivedNameRight.Text = this.beforeChangedValue[(int)settingTypeKind.ReceivedNameRight];
 				using (Font font = new Font(this.txtReceivedNameFontName.Text.Trim(), Convert.ToInt32(this.txtReceivedNameFontSize.Text.Trim()), this.common.ConvertFontStyle(this.txtReceivedNameFontType.Text.Trim())))
 				{
 					this.SetFont(this.lblReceivedName, font);
@@ -169,7 +169,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
 					this.txtSendAddress1Up.Focus();
-					this.txtSendAddress1Up.Text = this.beforeChangedValue[8];
+					this.txtSendAddress1Up.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress1Up];
 					return;
 				}
 
@@ -178,7 +178,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("0～148範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
 					this.txtSendAddress1Up.Focus();
-					this.txtSendAddress1Up.Text = this.beforeChangedValue[8];
+					this.txtSendAddress1Up.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress1Up];
 					return;
 				}
 
@@ -204,7 +204,7 @@ namespace Dorlaza.HaGaKiPrint
 							"」", "確認", MessageBoxButtons.OK);
 						this.txtSendAddress1Up.Focus();
 						this.txtSendAddress1Up.SelectAll();
-						this.txtSendAddress1Up.Text = this.beforeChangedValue[8];
+						this.txtSendAddress1Up.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress1Up];
 						this.lblSendAddress1.Height = this.common.ConvertMillimeterToPixel(
 							Convert.ToInt32(this.txtSendZipCodeUp.Text.Trim()) - Convert.ToInt32(this.txtSendAddress1Up.Text.Trim()));
 						this.SetFont(this.lblSendAddress1, font1);
@@ -226,7 +226,7 @@ namespace Dorlaza.HaGaKiPrint
 				this.isModified = true;
 				this.txtSendAddress1Up.Focus();
 				this.txtSendAddress1Up.SelectAll();
-				this.txtSendAddress1Up.Text = this.beforeChangedValue[8];
+				this.txtSendAddress1Up.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress1Up];
 				using (Font font = new Font(this.txtSendAddress1FontName.Text.Trim(), Convert.ToInt32(this.txtSendAddress1FontSize.Text.Trim()), this.common.ConvertFontStyle(this.txtSendAddress1FontType.Text.Trim())))
 				{
 					this.lblSendAddress1.Height = this.common.ConvertMillimeterToPixel(
@@ -256,7 +256,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
 					this.txtSendAddress1Right.Focus();
-					this.txtSendAddress1Right.Text = this.beforeChangedValue[9];
+					this.txtSendAddress1Right.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress1Right];
 					return;
 				}
 
@@ -265,7 +265,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("0～100範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
 					this.txtSendAddress1Right.Focus();
-					this.txtSendAddress1Right.Text = this.beforeChangedValue[9];
+					this.txtSendAddress1Right.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress1Right];
 					return;
 				}
 
@@ -287,7 +287,7 @@ namespace Dorlaza.HaGaKiPrint
 							"」", "確認", MessageBoxButtons.OK);
 						this.txtSendAddress1Right.Focus();
 						this.txtSendAddress1Right.SelectAll();
-						this.txtSendAddress1Right.Text = this.beforeChangedValue[9];
+						this.txtSendAddress1Right.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress1Right];
 						this.SetFont(this.lblSendAddress1, font1);
 						using (Font font2 = new Font(this.txtSendAddress2FontName.Text.Trim(), Convert.ToInt32(this.txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(this.txtSendAddress2FontType.Text.Trim())))
 						{
@@ -307,7 +307,7 @@ namespace Dorlaza.HaGaKiPrint
 				this.isModified = true;
 				this.txtSendAddress1Right.Focus();
 				this.txtSendAddress1Right.SelectAll();
-				this.txtSendAddress1Right.Text = this.beforeChangedValue[9];
+				this.txtSendAddress1Right.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress1Right];
 				using (Font font = new Font(this.txtSendAddress1FontName.Text.Trim(), Convert.ToInt32(this.txtSendAddress1FontSize.Text.Trim()), this.common.ConvertFontStyle(this.txtSendAddress1FontType.Text.Trim())))
 				{
 					this.SetFont(this.lblSendAddress1, font);
@@ -334,7 +334,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
 					this.txtSendAddress2Down.Focus();
-					this.txtSendAddress2Down.Text = this.beforeChangedValue[10];
+					this.txtSendAddress2Down.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress2Down];
 					return;
 				}
 
@@ -343,7 +343,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("0～148範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
 					this.txtSendAddress2Down.Focus();
-					this.txtSendAddress2Down.Text = this.beforeChangedValue[10];
+					this.txtSendAddress2Down.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress2Down];
 					return;
 				}
 
@@ -365,7 +365,7 @@ namespace Dorlaza.HaGaKiPrint
 							"」", "確認", MessageBoxButtons.OK);
 						this.txtSendAddress2Down.Focus();
 						this.txtSendAddress2Down.SelectAll();
-						this.txtSendAddress2Down.Text = this.beforeChangedValue[10];
+						this.txtSendAddress2Down.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress2Down];
 						this.lblSendAddress2.Height = this.common.LayOutPanelHeight -
 							this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtSendAddress2Down.Text.Trim())) -
 							this.common.ConvertMillimeterToPixel(Convert.ToInt32(this.txtReceivedZipCodeUp.Text.Trim())) - this.common.ZipCodeHeightPixel;
@@ -384,7 +384,7 @@ namespace Dorlaza.HaGaKiPrint
 				this.isModified = true;
 				this.txtSendAddress2Down.Focus();
 				this.txtSendAddress2Down.SelectAll();
-				this.txtSendAddress2Down.Text = this.beforeChangedValue[10];
+				this.txtSendAddress2Down.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress2Down];
 				using (Font font = new Font(this.txtSendAddress2FontName.Text.Trim(), Convert.ToInt32(this.txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(this.txtSendAddress2FontType.Text.Trim())))
 				{
 					this.lblSendAddress2.Height = this.common.LayOutPanelHeight -
@@ -410,7 +410,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
 					this.txtSendAddress2Right.Focus();
-					this.txtSendAddress2Right.Text = this.beforeChangedValue[11];
+					this.txtSendAddress2Right.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress2Right];
 					return;
 				}
 
@@ -419,7 +419,7 @@ namespace Dorlaza.HaGaKiPrint
 				{
 					MessageBox.Show("0～100範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
 					this.txtSendAddress2Right.Focus();
-					this.txtSendAddress2Right.Text = this.beforeChangedValue[11];
+					this.txtSendAddress2Right.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress2Right];
 					return;
 				}
 
@@ -436,7 +436,7 @@ namespace Dorlaza.HaGaKiPrint
 							"」", "確認", MessageBoxButtons.OK);
 						this.txtSendAddress2Right.Focus();
 						this.txtSendAddress2Right.SelectAll();
-						this.txtSendAddress2Right.Text = this.beforeChangedValue[11];
+						this.txtSendAddress2Right.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress2Right];
 						this.SetFont(this.lblSendAddress2, font);
 					}
 				}
@@ -452,7 +452,7 @@ namespace Dorlaza.HaGaKiPrint
 				this.isModified = true;
 				this.txtSendAddress2Right.Focus();
 				this.txtSendAddress2Right.SelectAll();
-				this.txtSendAddress2Right.Text = this.beforeChangedValue[11];
+				this.txtSendAddress2Right.Text = this.beforeChangedValue[(int)settingTypeKind.SendAddress2Right];
 				using (Font font = new Font(this.txtSendAddress2FontName.Text.Trim(), Convert.ToInt32(this.txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(this.txtSendAddress2FontType.Text.Trim())))
 				{
 					this.SetFont(this.lblSendAddress2, font);

@@ -19,7 +19,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
                     txtSendZipCodeUp.Focus();
-                    txtSendZipCodeUp.Text = this.beforeChangedValue[12];
+                    txtSendZipCodeUp.Text = this.beforeChangedValue[(int)settingTypeKind.SendZipCodeUp];
                     return;
                 }
                 //数値の範囲を判断するプロセス
@@ -27,7 +27,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     MessageBox.Show("0～148範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
                     txtSendZipCodeUp.Focus();
-                    txtSendZipCodeUp.Text = this.beforeChangedValue[12];
+                    txtSendZipCodeUp.Text = this.beforeChangedValue[(int)settingTypeKind.SendZipCodeUp];
                     return;
                 }
                 isModified = true;
@@ -58,7 +58,7 @@ namespace Dorlaza.HaGaKiPrint
                             if (this.pnlSendZipCode.Bottom > common.LayOutPanelHeight)
                             {
                                 MessageBox.Show("入力値無効。正しい値を入力してください。", "確認", MessageBoxButtons.OK);
-                                txtSendZipCodeUp.Text = this.beforeChangedValue[12];
+                                txtSendZipCodeUp.Text = this.beforeChangedValue[(int)settingTypeKind.SendZipCodeUp];
                                 txtSendZipCodeUp.Focus();
                                 txtSendZipCodeUp.SelectAll();
                                 pnlSendZipCode.Location = new Point(common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeRight.Text.Trim())) - lblZipCode2_1.Width - lblZipCode2_2.Width - lblZipCode2_3.Width - lblZipCode2_4.Width - lblZipCode2_5.Width - lblZipCode2_6.Width - lblZipCode2_7.Width - common.SplitWidth, common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeUp.Text.Trim())));
@@ -90,7 +90,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + (common.ConvertPixelToMillimeter(this.pnlReceivedZipCode.Top + this.MaxHeight()) + 1) + "～" + common.ConvertPixelToMillimeter((common.LayOutPanelHeight - this.pnlSendZipCode.Height)) + "」", "確認", MessageBoxButtons.OK);
                     isModified = true;
-                    txtSendZipCodeUp.Text = this.beforeChangedValue[12];
+                    txtSendZipCodeUp.Text = this.beforeChangedValue[(int)settingTypeKind.SendZipCodeUp];
                     txtSendZipCodeUp.Focus();
                     txtSendZipCodeUp.SelectAll();
                     using (Font fonOld = new Font(txtSendZipCodeFontName.Text.Trim(), Convert.ToInt32(txtSendZipCodeFontSize.Text.Trim()), common.ConvertFontStyle(txtSendZipCodeFontType.Text.Trim())))
@@ -127,7 +127,7 @@ namespace Dorlaza.HaGaKiPrint
                 common.WriteExceptionLog(ex.Message, "HaGaKiSet", "txtSendZipCodeUp_Leave");
                 MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + (common.ConvertPixelToMillimeter(this.pnlReceivedZipCode.Top + this.MaxHeight()) + 1) + "～" + common.ConvertPixelToMillimeter((common.LayOutPanelHeight - this.pnlSendZipCode.Height)) + "」", "確認", MessageBoxButtons.OK);
                 isModified = true;
-                txtSendZipCodeUp.Text = this.beforeChangedValue[12];
+                txtSendZipCodeUp.Text = this.beforeChangedValue[(int)settingTypeKind.SendZipCodeUp];
                 txtSendZipCodeUp.Focus();
                 txtSendZipCodeUp.SelectAll();
                 using (Font fonOld = new Font(txtSendZipCodeFontName.Text.Trim(), Convert.ToInt32(txtSendZipCodeFontSize.Text.Trim()), common.ConvertFontStyle(txtSendZipCodeFontType.Text.Trim())))
@@ -170,7 +170,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
                     txtSendZipCodeRight.Focus();
-                    txtSendZipCodeRight.Text = this.beforeChangedValue[13];
+                    txtSendZipCodeRight.Text = this.beforeChangedValue[(int)settingTypeKind.SendZipCodeRight];
                     return;
                 }
                 //数値の範囲を判断するプロセス
@@ -178,7 +178,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     MessageBox.Show("0～100範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
                     txtSendZipCodeRight.Focus();
-                    txtSendZipCodeRight.Text = this.beforeChangedValue[13];
+                    txtSendZipCodeRight.Text = this.beforeChangedValue[(int)settingTypeKind.SendZipCodeRight];
                     return;
                 }
                 isModified = true;
@@ -188,7 +188,7 @@ namespace Dorlaza.HaGaKiPrint
                     if (pnlSendZipCode.Left < 0)
                     {
                         MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：0～" + ((100 - common.ConvertPixelToMillimeter(this.pnlSendZipCode.Width)) + 2) + "」", "確認", MessageBoxButtons.OK);
-                        txtSendZipCodeRight.Text = this.beforeChangedValue[13];
+                        txtSendZipCodeRight.Text = this.beforeChangedValue[(int)settingTypeKind.SendZipCodeRight];
                         txtSendZipCodeRight.Focus();
                         txtSendZipCodeRight.SelectAll();
                         pnlSendZipCode.Location = new Point(common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeRight.Text.Trim())) - lblZipCode2_1.Width - lblZipCode2_2.Width - lblZipCode2_3.Width - lblZipCode2_4.Width - lblZipCode2_5.Width - lblZipCode2_6.Width - lblZipCode2_7.Width - common.SplitWidth, common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeUp.Text.Trim())));
@@ -200,7 +200,7 @@ namespace Dorlaza.HaGaKiPrint
                 common.WriteExceptionLog(ex.Message, "HaGaKiSet", "txtSendZipCodeRight_Leave");
                 MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：0～" + ((100 - common.ConvertPixelToMillimeter(this.pnlSendZipCode.Width)) + 2) + "」", "確認", MessageBoxButtons.OK);
                 isModified = true;
-                txtSendZipCodeRight.Text = this.beforeChangedValue[13];
+                txtSendZipCodeRight.Text = this.beforeChangedValue[(int)settingTypeKind.SendZipCodeRight];
                 txtSendZipCodeRight.Focus();
                 txtSendZipCodeRight.SelectAll();
                 using (Font fonOld = new Font(txtSendZipCodeFontName.Text.Trim(), Convert.ToInt32(txtSendZipCodeFontSize.Text.Trim()), common.ConvertFontStyle(txtSendZipCodeFontType.Text.Trim())))
@@ -220,7 +220,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
                     txtSendNameUp.Focus();
-                    txtSendNameUp.Text = this.beforeChangedValue[14];
+                    txtSendNameUp.Text = this.beforeChangedValue[(int)settingTypeKind.SendNameUp];
                     return;
                 }
                 //数値の範囲を判断するプロセス
@@ -228,7 +228,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     MessageBox.Show("0～148範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
                     txtSendNameUp.Focus();
-                    txtSendNameUp.Text = this.beforeChangedValue[14];
+                    txtSendNameUp.Text = this.beforeChangedValue[(int)settingTypeKind.SendNameUp];
                     return;
                 }
                 isModified = true;
@@ -239,7 +239,7 @@ namespace Dorlaza.HaGaKiPrint
                     if (lblSendName.Top < pnlReceivedZipCode.Bottom || lblSendName.Top > pnlSendZipCode.Top - common.GetTextHeight(new Font(lblSendName.Font.Name, 1, lblSendName.Font.Style), lblSendName.Text))
                     {
                         MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + ReturnMessageUpDown(pnlReceivedZipCode.Bottom, pnlSendZipCode.Top, lblSendName.Font, lblSendName, true) + "」", "確認", MessageBoxButtons.OK);
-                        txtSendNameUp.Text = this.beforeChangedValue[14];
+                        txtSendNameUp.Text = this.beforeChangedValue[(int)settingTypeKind.SendNameUp];
                         txtSendNameUp.Focus();
                         txtSendNameUp.SelectAll();
                         lblSendName.Height = common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeUp.Text.Trim()) - Convert.ToInt32(txtSendNameUp.Text.Trim()));
@@ -252,7 +252,7 @@ namespace Dorlaza.HaGaKiPrint
                 common.WriteExceptionLog(ex.Message, "HaGaKiSet", "txtSendNameUp_Leave");
                 MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + ReturnMessageUpDown(pnlReceivedZipCode.Bottom, pnlSendZipCode.Top, lblSendName.Font, lblSendName, true) + "」", "確認", MessageBoxButtons.OK);
                 isModified = true;
-                txtSendNameUp.Text = this.beforeChangedValue[14];
+                txtSendNameUp.Text = this.beforeChangedValue[(int)settingTypeKind.SendNameUp];
                 txtSendNameUp.Focus();
                 txtSendNameUp.SelectAll();
                 using (Font fonOld = new Font(txtSendNameFontName.Text.Trim(), Convert.ToInt32(txtSendNameFontSize.Text.Trim()), common.ConvertFontStyle(txtSendNameFontType.Text.Trim()))) 
@@ -273,7 +273,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     MessageBox.Show("整数を入力してください", "確認", MessageBoxButtons.OK);
                     txtSendNameRight.Focus();
-                    txtSendNameRight.Text = this.beforeChangedValue[15];
+                    txtSendNameRight.Text = this.beforeChangedValue[(int)settingTypeKind.SendNameRight];
                     return;
                 }
                 //数値の範囲を判断するプロセス
@@ -281,7 +281,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     MessageBox.Show("0～100範囲の整数を入力してください", "確認", MessageBoxButtons.OK);
                     txtSendNameRight.Focus();
-                    txtSendNameRight.Text = this.beforeChangedValue[15];
+                    txtSendNameRight.Text = this.beforeChangedValue[(int)settingTypeKind.SendNameRight];
                     return;
                 }
                 isModified = true;
@@ -291,7 +291,7 @@ namespace Dorlaza.HaGaKiPrint
                     if (lblSendName.Left < 0 || lblSendName.Right > lblSendAddress2.Left)
                     {
                         MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + ReturnMessageLeftRight(0, lblSendAddress2.Left, lblSendName.Font) + "」", "確認", MessageBoxButtons.OK);
-                        txtSendNameRight.Text = this.beforeChangedValue[15];
+                        txtSendNameRight.Text = this.beforeChangedValue[(int)settingTypeKind.SendNameRight];
                         txtSendNameRight.Focus();
                         txtSendNameRight.SelectAll();
                         SetFont(lblSendName, fonOld);
@@ -303,7 +303,7 @@ namespace Dorlaza.HaGaKiPrint
                 common.WriteExceptionLog(ex.Message, "HaGaKiSet", "txtSendNameRight_Leave");
                 MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + ReturnMessageLeftRight(0, lblSendAddress2.Left, lblSendName.Font) + "」", "確認", MessageBoxButtons.OK);
                 isModified = true;
-                txtSendNameRight.Text = this.beforeChangedValue[15];
+                txtSendNameRight.Text = this.beforeChangedValue[(int)settingTypeKind.SendNameRight];
                 txtSendNameRight.Focus();
                 txtSendNameRight.SelectAll();
                 using (Font fonOld = new Font(txtSendNameFontName.Text.Trim(), Convert.ToInt32(txtSendNameFontSize.Text.Trim()), common.ConvertFontStyle(txtSendNameFontType.Text.Trim())))
