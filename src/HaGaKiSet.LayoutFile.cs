@@ -545,7 +545,7 @@ namespace Dorlaza.HaGaKiPrint
 					
 					//印刷ラベルにセットする。
 					SetFont(this.lblReceivedAddress1, FontForm.font);
-					using (System.Drawing.Font font = new System.Drawing.Font(this.txtReceivedAddress2FontName.Text.Trim(), (float)System.Convert.ToInt32(this.txtReceivedAddress2FontSize.Text.Trim()), common.ConvertFontStyle(this.txtReceivedAddress2FontType.Text.Trim()))) 
+					using (System.Drawing.Font font = new System.Drawing.Font(this.txtReceivedAddress2FontName.Text.Trim(), System.Convert.ToInt32(this.txtReceivedAddress2FontSize.Text.Trim()), common.ConvertFontStyle(this.txtReceivedAddress2FontType.Text.Trim()))) 
 					{
 						SetFont(this.lblReceivedAddress2, font);
 					}
@@ -748,7 +748,7 @@ namespace Dorlaza.HaGaKiPrint
 			try 
 			{
 				isModified = true;
-				using (System.Drawing.Font font = new System.Drawing.Font(this.txtReceivedNameFontName.Text.Trim(), (float)System.Convert.ToInt32(this.txtReceivedNameFontSize.Text.Trim()), common.ConvertFontStyle(this.txtReceivedNameFontType.Text.Trim())))
+				using (System.Drawing.Font font = new System.Drawing.Font(this.txtReceivedNameFontName.Text.Trim(), System.Convert.ToInt32(this.txtReceivedNameFontSize.Text.Trim()), common.ConvertFontStyle(this.txtReceivedNameFontType.Text.Trim())))
 				{
 					//Labelに印刷する御中様を表示する。
 					this.lblReceivedName.Text = this.lblReceivedName.Text.Substring(0, this.lblReceivedName.Text.LastIndexOf("　")) + "　" + (string.IsNullOrEmpty(this.txtHonorifics.Text.Trim()) ? "様" : this.txtHonorifics.Text.Trim());
@@ -776,13 +776,13 @@ namespace Dorlaza.HaGaKiPrint
 				}
 		
 				isModified = true;
-				using (System.Drawing.Font font = new System.Drawing.Font(this.txtSendAddress1FontName.Text.Trim(), (float)System.Convert.ToInt32(this.txtSendAddress1FontSize.Text.Trim()), common.ConvertFontStyle(this.txtSendAddress1FontType.Text.Trim())))
+				using (System.Drawing.Font font = new System.Drawing.Font(this.txtSendAddress1FontName.Text.Trim(), System.Convert.ToInt32(this.txtSendAddress1FontSize.Text.Trim()), common.ConvertFontStyle(this.txtSendAddress1FontType.Text.Trim())))
 				{
 					//Labelに差出人住所1を表示する。
 					this.lblSendAddress1.Text = common.ConvertNarrowToWide(common.ChangeNumber(string.IsNullOrEmpty(this.rtbSendAddress1.Text.Trim()) ? "" : this.rtbSendAddress1.Text.Trim()));
 					//印刷ラベルにセットする。
 					SetFont(this.lblSendAddress1, font);
-					using (System.Drawing.Font font1 = new System.Drawing.Font(this.txtSendAddress2FontName.Text.Trim(), (float)System.Convert.ToInt32(this.txtSendAddress2FontSize.Text.Trim()), common.ConvertFontStyle(this.txtSendAddress2FontType.Text.Trim()))) 
+					using (System.Drawing.Font font1 = new System.Drawing.Font(this.txtSendAddress2FontName.Text.Trim(), System.Convert.ToInt32(this.txtSendAddress2FontSize.Text.Trim()), common.ConvertFontStyle(this.txtSendAddress2FontType.Text.Trim()))) 
 					{
 						SetFont(this.lblSendAddress2, font1);
 					}
@@ -844,7 +844,7 @@ namespace Dorlaza.HaGaKiPrint
 					
 					//印刷ラベルにセットする。
 					SetFont(this.lblSendAddress1, FontForm.font);
-					using (System.Drawing.Font font = new System.Drawing.Font(this.txtSendAddress2FontName.Text.Trim(), (float)System.Convert.ToInt32(this.txtSendAddress2FontSize.Text.Trim()), common.ConvertFontStyle(this.txtSendAddress2FontType.Text.Trim()))) 
+					using (System.Drawing.Font font = new System.Drawing.Font(this.txtSendAddress2FontName.Text.Trim(), System.Convert.ToInt32(this.txtSendAddress2FontSize.Text.Trim()), common.ConvertFontStyle(this.txtSendAddress2FontType.Text.Trim()))) 
 					{
 						SetFont(this.lblSendAddress2, font);
 					}
@@ -870,7 +870,7 @@ namespace Dorlaza.HaGaKiPrint
 				}
 				
 				isModified = true;
-				using (System.Drawing.Font font = new System.Drawing.Font(this.txtSendAddress2FontName.Text.Trim(), (float)System.Convert.ToInt32(this.txtSendAddress2FontSize.Text.Trim()), common.ConvertFontStyle(this.txtSendAddress2FontType.Text.Trim())))
+				using (System.Drawing.Font font = new System.Drawing.Font(this.txtSendAddress2FontName.Text.Trim(), System.Convert.ToInt32(this.txtSendAddress2FontSize.Text.Trim()), common.ConvertFontStyle(this.txtSendAddress2FontType.Text.Trim())))
 				{
 					//Labelに差出人住所2を表示する。
 					this.lblSendAddress2.Text = common.ConvertNarrowToWide(common.ChangeNumber(string.IsNullOrEmpty(this.rtbSendAddress2.Text.Trim()) ? "" : this.rtbSendAddress2.Text.Trim()));

@@ -42,7 +42,7 @@ namespace Dorlaza.HaGaKiPrint
 
                 isModified = true;
 
-                using (Font font = new Font(txtReceivedNameFontName.Text.Trim(), (float)Convert.ToInt32(txtReceivedNameFontSize.Text.Trim()), this.common.ConvertFontStyle(txtReceivedNameFontType.Text.Trim())))
+                using (Font font = new Font(txtReceivedNameFontName.Text.Trim(), Convert.ToInt32(txtReceivedNameFontSize.Text.Trim()), this.common.ConvertFontStyle(txtReceivedNameFontType.Text.Trim())))
                 {
                     this.lblReceivedName.Width = common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedNameLeft.Text.Trim()));
                     this.SetFont(lblReceivedName, font);
@@ -57,7 +57,7 @@ namespace Dorlaza.HaGaKiPrint
                 txtReceivedNameLeft.Focus();
                 txtReceivedNameLeft.SelectAll();
                 txtReceivedNameLeft.Text = beforeChangedValue[7];
-                using (Font font = new Font(txtReceivedNameFontName.Text.Trim(), (float)Convert.ToInt32(txtReceivedNameFontSize.Text.Trim()), this.common.ConvertFontStyle(txtReceivedNameFontType.Text.Trim())))
+                using (Font font = new Font(txtReceivedNameFontName.Text.Trim(), Convert.ToInt32(txtReceivedNameFontSize.Text.Trim()), this.common.ConvertFontStyle(txtReceivedNameFontType.Text.Trim())))
                 {
                     this.lblReceivedName.Width = common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedNameLeft.Text.Trim()));
                     this.SetFont(lblReceivedName, font);
@@ -99,7 +99,7 @@ namespace Dorlaza.HaGaKiPrint
 
                 isModified = true;
 
-                using (Font font = new Font(txtSendAddress1FontName.Text.Trim(), (float)Convert.ToInt32(txtSendAddress1FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress1FontType.Text.Trim())))
+                using (Font font = new Font(txtSendAddress1FontName.Text.Trim(), Convert.ToInt32(txtSendAddress1FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress1FontType.Text.Trim())))
                 {
                     this.lblSendAddress1.Location = new System.Drawing.Point(common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendAddress1Left.Text.Trim())), common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendAddress1Up.Text.Trim())));
 
@@ -123,7 +123,7 @@ namespace Dorlaza.HaGaKiPrint
                 txtSendAddress1Up.Focus();
                 txtSendAddress1Up.SelectAll();
                 txtSendAddress1Up.Text = beforeChangedValue[8];
-                using (Font font = new Font(txtSendAddress1FontName.Text.Trim(), (float)Convert.ToInt32(txtSendAddress1FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress1FontType.Text.Trim())))
+                using (Font font = new Font(txtSendAddress1FontName.Text.Trim(), Convert.ToInt32(txtSendAddress1FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress1FontType.Text.Trim())))
                 {
                     this.lblSendAddress1.Location = new System.Drawing.Point(common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendAddress1Left.Text.Trim())), common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendAddress1Up.Text.Trim())));
                 }
@@ -159,11 +159,11 @@ namespace Dorlaza.HaGaKiPrint
 
                 isModified = true;
 
-                using (Font font = new Font(txtSendAddress1FontName.Text.Trim(), (float)Convert.ToInt32(txtSendAddress1FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress1FontType.Text.Trim())))
+                using (Font font = new Font(txtSendAddress1FontName.Text.Trim(), Convert.ToInt32(txtSendAddress1FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress1FontType.Text.Trim())))
                 {
                     this.lblSendAddress1.Width = common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendAddress1Left.Text.Trim()));
                     this.SetFont(lblSendAddress1, font);
-                    using (Font font1 = new Font(txtSendAddress2FontName.Text.Trim(), (float)Convert.ToInt32(txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress2FontType.Text.Trim())))
+                    using (Font font1 = new Font(txtSendAddress2FontName.Text.Trim(), Convert.ToInt32(txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress2FontType.Text.Trim())))
                     {
                         this.SetFont(lblSendAddress2, font1);
                     }
@@ -179,11 +179,11 @@ namespace Dorlaza.HaGaKiPrint
                 txtSendAddress1Left.Focus();
                 txtSendAddress1Left.SelectAll();
                 txtSendAddress1Left.Text = beforeChangedValue[9];
-                using (Font font = new Font(txtSendAddress1FontName.Text.Trim(), (float)Convert.ToInt32(txtSendAddress1FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress1FontType.Text.Trim())))
+                using (Font font = new Font(txtSendAddress1FontName.Text.Trim(), Convert.ToInt32(txtSendAddress1FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress1FontType.Text.Trim())))
                 {
                     this.lblSendAddress1.Width = common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendAddress1Left.Text.Trim()));
                     this.SetFont(lblSendAddress1, font);
-                    using (Font font1 = new Font(txtSendAddress2FontName.Text.Trim(), (float)Convert.ToInt32(txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress2FontType.Text.Trim())))
+                    using (Font font1 = new Font(txtSendAddress2FontName.Text.Trim(), Convert.ToInt32(txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress2FontType.Text.Trim())))
                     {
                         this.SetFont(lblSendAddress2, font1);
                     }
@@ -227,7 +227,7 @@ namespace Dorlaza.HaGaKiPrint
 
                 isModified = true;
 
-                using (Font font = new Font(txtSendAddress2FontName.Text.Trim(), (float)Convert.ToInt32(txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress2FontType.Text.Trim())))
+                using (Font font = new Font(txtSendAddress2FontName.Text.Trim(), Convert.ToInt32(txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress2FontType.Text.Trim())))
                 {
                     this.lblSendAddress2.Location = new System.Drawing.Point(0, common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendAddress2Up.Text.Trim())));
 
@@ -251,7 +251,7 @@ namespace Dorlaza.HaGaKiPrint
                 txtSendAddress2Up.Focus();
                 txtSendAddress2Up.SelectAll();
                 txtSendAddress2Up.Text = beforeChangedValue[10];
-                using (Font font = new Font(txtSendAddress2FontName.Text.Trim(), (float)Convert.ToInt32(txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress2FontType.Text.Trim())))
+                using (Font font = new Font(txtSendAddress2FontName.Text.Trim(), Convert.ToInt32(txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress2FontType.Text.Trim())))
                 {
                     this.lblSendAddress2.Location = new Point(0, common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendAddress2Up.Text.Trim())));
                 }
@@ -288,7 +288,7 @@ namespace Dorlaza.HaGaKiPrint
 
                 isModified = true;
 
-                using (Font font = new Font(txtSendAddress2FontName.Text.Trim(), (float)Convert.ToInt32(txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress2FontType.Text.Trim())))
+                using (Font font = new Font(txtSendAddress2FontName.Text.Trim(), Convert.ToInt32(txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress2FontType.Text.Trim())))
                 {
                     this.lblSendAddress2.Width = common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendAddress2Right.Text.Trim()));
                     this.SetFont(lblSendAddress2, font);
@@ -303,7 +303,7 @@ namespace Dorlaza.HaGaKiPrint
                 txtSendAddress2Right.Focus();
                 txtSendAddress2Right.SelectAll();
                 txtSendAddress2Right.Text = beforeChangedValue[11];
-                using (Font font = new Font(txtSendAddress2FontName.Text.Trim(), (float)Convert.ToInt32(txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress2FontType.Text.Trim())))
+                using (Font font = new Font(txtSendAddress2FontName.Text.Trim(), Convert.ToInt32(txtSendAddress2FontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendAddress2FontType.Text.Trim())))
                 {
                     this.lblSendAddress2.Width = common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendAddress2Right.Text.Trim()));
                     this.SetFont(lblSendAddress2, font);
@@ -346,7 +346,7 @@ namespace Dorlaza.HaGaKiPrint
 
                 isModified = true;
 
-                using (Font font = new Font(txtSendZipCodeFontName.Text.Trim(), (float)Convert.ToInt32(txtSendZipCodeFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendZipCodeFontType.Text.Trim())))
+                using (Font font = new Font(txtSendZipCodeFontName.Text.Trim(), Convert.ToInt32(txtSendZipCodeFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendZipCodeFontType.Text.Trim())))
                 {
                     this.pnlSendZipCode.Location = new System.Drawing.Point(common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeLeft.Text.Trim())), common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeUp.Text.Trim())));
 
@@ -378,7 +378,7 @@ namespace Dorlaza.HaGaKiPrint
                 txtSendZipCodeUp.Focus();
                 txtSendZipCodeUp.SelectAll();
                 txtSendZipCodeUp.Text = beforeChangedValue[12];
-                using (Font font = new Font(txtSendZipCodeFontName.Text.Trim(), (float)Convert.ToInt32(txtSendZipCodeFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendZipCodeFontType.Text.Trim())))
+                using (Font font = new Font(txtSendZipCodeFontName.Text.Trim(), Convert.ToInt32(txtSendZipCodeFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendZipCodeFontType.Text.Trim())))
                 {
                     this.pnlSendZipCode.Location = new System.Drawing.Point(common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeLeft.Text.Trim())), common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeUp.Text.Trim())));
                 }
@@ -414,7 +414,7 @@ namespace Dorlaza.HaGaKiPrint
 
                 isModified = true;
 
-                using (Font font = new Font(txtSendZipCodeFontName.Text.Trim(), (float)Convert.ToInt32(txtSendZipCodeFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendZipCodeFontType.Text.Trim())))
+                using (Font font = new Font(txtSendZipCodeFontName.Text.Trim(), Convert.ToInt32(txtSendZipCodeFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendZipCodeFontType.Text.Trim())))
                 {
                     this.pnlSendZipCode.Location = new System.Drawing.Point(common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeLeft.Text.Trim())), common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeUp.Text.Trim())));
 
@@ -437,7 +437,7 @@ namespace Dorlaza.HaGaKiPrint
                 txtSendZipCodeLeft.Focus();
                 txtSendZipCodeLeft.SelectAll();
                 txtSendZipCodeLeft.Text = beforeChangedValue[13];
-                using (Font font = new Font(txtSendZipCodeFontName.Text.Trim(), (float)Convert.ToInt32(txtSendZipCodeFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendZipCodeFontType.Text.Trim())))
+                using (Font font = new Font(txtSendZipCodeFontName.Text.Trim(), Convert.ToInt32(txtSendZipCodeFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendZipCodeFontType.Text.Trim())))
                 {
                     this.pnlSendZipCode.Location = new System.Drawing.Point(common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeLeft.Text.Trim())), common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeUp.Text.Trim())));
                 }
@@ -478,7 +478,7 @@ namespace Dorlaza.HaGaKiPrint
 
                 isModified = true;
 
-                using (Font font = new Font(txtSendNameFontName.Text.Trim(), (float)Convert.ToInt32(txtSendNameFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendNameFontType.Text.Trim())))
+                using (Font font = new Font(txtSendNameFontName.Text.Trim(), Convert.ToInt32(txtSendNameFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendNameFontType.Text.Trim())))
                 {
                     this.lblSendName.Location = new System.Drawing.Point(common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendNameLeft.Text.Trim())), common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendNameUp.Text.Trim())));
 
@@ -502,7 +502,7 @@ namespace Dorlaza.HaGaKiPrint
                 txtSendNameUp.Focus();
                 txtSendNameUp.SelectAll();
                 txtSendNameUp.Text = beforeChangedValue[14];
-                using (Font font = new Font(txtSendNameFontName.Text.Trim(), (float)Convert.ToInt32(txtSendNameFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendNameFontType.Text.Trim())))
+                using (Font font = new Font(txtSendNameFontName.Text.Trim(), Convert.ToInt32(txtSendNameFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendNameFontType.Text.Trim())))
                 {
                     this.lblSendName.Location = new System.Drawing.Point(common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendNameLeft.Text.Trim())), common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendNameUp.Text.Trim())));
                 }
@@ -538,7 +538,7 @@ namespace Dorlaza.HaGaKiPrint
 
                 isModified = true;
 
-                using (Font font = new Font(txtSendNameFontName.Text.Trim(), (float)Convert.ToInt32(txtSendNameFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendNameFontType.Text.Trim())))
+                using (Font font = new Font(txtSendNameFontName.Text.Trim(), Convert.ToInt32(txtSendNameFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendNameFontType.Text.Trim())))
                 {
                     this.lblSendName.Width = common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendNameLeft.Text.Trim()));
                     this.SetFont(lblSendName, font);
@@ -553,7 +553,7 @@ namespace Dorlaza.HaGaKiPrint
                 txtSendNameLeft.Focus();
                 txtSendNameLeft.SelectAll();
                 txtSendNameLeft.Text = beforeChangedValue[15];
-                using (Font font = new Font(txtSendNameFontName.Text.Trim(), (float)Convert.ToInt32(txtSendNameFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendNameFontType.Text.Trim())))
+                using (Font font = new Font(txtSendNameFontName.Text.Trim(), Convert.ToInt32(txtSendNameFontSize.Text.Trim()), this.common.ConvertFontStyle(txtSendNameFontType.Text.Trim())))
                 {
                     this.lblSendName.Width = common.LayOutPanelWidth - common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendNameLeft.Text.Trim()));
                     this.SetFont(lblSendName, font);
