@@ -272,7 +272,7 @@ namespace Dorlaza.HaGaKiPrint
         {
             using (Font heightFont = new Font(font.Name, font.Size, font.Style))
             {
-                return Convert.ToInt32(Math.Ceiling((double)heightFont.GetHeight()));
+                return Convert.ToInt32(Math.Ceiling(heightFont.GetHeight()));
             }
         }
 
@@ -344,7 +344,6 @@ namespace Dorlaza.HaGaKiPrint
             try
             {
                 string filePath = Path.Combine(Application.StartupPath, "ErrorLog.txt");
-                File.Exists(filePath);
                 StreamWriter streamWriter = new StreamWriter(filePath, true, Encoding.UTF8);
                 streamWriter.WriteLine("{0}  {1}  {2}  {3}", DateTime.Now, className, eventName, exceptionMessage);
                 streamWriter.Close();

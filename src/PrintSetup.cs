@@ -580,8 +580,8 @@ namespace Dorlaza.HaGaKiPrint
 
                         SizeF charSize = gra.MeasureString(addressArray1[0].ToString(), address1Font);
 
-                        float ComWidth1 = (float)common.ConvertPixelToMillimeter(charSize.Width);
-                        float ComHeight1 = (float)common.ConvertPixelToMillimeter((float)(address1Font.GetHeight()));
+                        float ComWidth1 = common.ConvertPixelToMillimeter(charSize.Width);
+                        float ComHeight1 = common.ConvertPixelToMillimeter(address1Font.GetHeight());
 
 
 
@@ -606,7 +606,7 @@ namespace Dorlaza.HaGaKiPrint
                         char[] addressArray2 = addressString2.ToCharArray();
                         Array.Reverse(addressArray2);
 
-                        float ComHeight2 = (float)common.ConvertPixelToMillimeter((float)(zipCodeMaruFont.GetHeight()));
+                        float ComHeight2 = common.ConvertPixelToMillimeter(zipCodeMaruFont.GetHeight());
 
                         int printWordNum = Convert.ToInt32(common.ConvertMillimeterToPixel(tempHeight - fontToBottom2 - fontToBottom3 - ComHeight2));
 
@@ -643,9 +643,9 @@ namespace Dorlaza.HaGaKiPrint
 
                         float ComWidth2 = charSize.Width;
 
-                        float ComWidth3 = (float)common.ConvertPixelToMillimeter((float)(ComWidth2));
+                        float ComWidth3 = common.ConvertPixelToMillimeter(ComWidth2);
 
-                        float ComHeight=(float)common.ConvertPixelToMillimeter((float)(address2Font.GetHeight()));
+                        float ComHeight=common.ConvertPixelToMillimeter(address2Font.GetHeight());
                 
 
 
@@ -726,8 +726,8 @@ namespace Dorlaza.HaGaKiPrint
 
                         float Comwidth4 = charSize.Width;
 
-                        float ComWidth4 = (float)common.ConvertPixelToMillimeter((float)Comwidth4);
-                        float ComHeight4 = (float)common.ConvertPixelToMillimeter((float)(peopleNameFont.GetHeight()));
+                        float ComWidth4 = common.ConvertPixelToMillimeter(Comwidth4);
+                        float ComHeight4 = common.ConvertPixelToMillimeter(peopleNameFont.GetHeight());
 
                         for (int i = 0; i < peopleNameArray.Length; i++)
                         {
@@ -769,8 +769,8 @@ namespace Dorlaza.HaGaKiPrint
 
                         SizeF charSize = gra.MeasureString(companyName1Array[0].ToString(), companyName1Font);
                         float charWidth2 = charSize.Width;
-                        float ComWidth5 = (float)common.ConvertPixelToMillimeter(charWidth2);
-                        float ComHeight = (float)common.ConvertPixelToMillimeter((float)(companyName1Font.GetHeight()));
+                        float ComWidth5 = common.ConvertPixelToMillimeter(charWidth2);
+                        float ComHeight = common.ConvertPixelToMillimeter(companyName1Font.GetHeight());
 
                         for (int i = 0; i < companyName1Array.Length; i++)
                         {
@@ -792,7 +792,7 @@ namespace Dorlaza.HaGaKiPrint
 
        
 
-                        float ComHeight6 = (float)common.ConvertPixelToMillimeter((float)(zipCodeMaruFont.GetHeight()));
+                        float ComHeight6 = common.ConvertPixelToMillimeter(zipCodeMaruFont.GetHeight());
 
                         int printWordNum = Convert.ToInt32(common.ConvertMillimeterToPixel(tempHeight - fontToBottom6 - fontToBottom3 - ComHeight6));
 
@@ -832,9 +832,9 @@ namespace Dorlaza.HaGaKiPrint
 
                         float ComWidth6 = charSize.Width;
 
-                        float ComWidth7 = (float)common.ConvertPixelToMillimeter((float)(ComWidth6));
+                        float ComWidth7 = common.ConvertPixelToMillimeter(ComWidth6);
 
-                        float ComHeight7 = (float)common.ConvertPixelToMillimeter((float)(companyName2Font.GetHeight()));
+                        float ComHeight7 = common.ConvertPixelToMillimeter(companyName2Font.GetHeight());
 
 
 
@@ -907,8 +907,8 @@ namespace Dorlaza.HaGaKiPrint
                         SizeF charSize = gra.MeasureString(shopNameArray[0].ToString(), shopNameFont);
 
                         float charWidth2 = charSize.Width;
-                        float ComWidth8 = (float)common.ConvertPixelToMillimeter((float)charWidth2);
-                        float ComHeight8 = (float)common.ConvertPixelToMillimeter((float)(shopNameFont.GetHeight()));
+                        float ComWidth8 = common.ConvertPixelToMillimeter(charWidth2);
+                        float ComHeight8 = common.ConvertPixelToMillimeter(shopNameFont.GetHeight());
 
                         for (int i = 0; i < shopNameArray.Length; i++)
                         {
