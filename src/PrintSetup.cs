@@ -147,7 +147,6 @@ namespace Dorlaza.HaGaKiPrint
 
             try
             {
-                drPrintData = dtPrintData.NewRow();
                 drPrintData = dtPrintData.Rows[num - 1];
                
 
@@ -188,7 +187,6 @@ namespace Dorlaza.HaGaKiPrint
                 string writeDirection = common.GetWriteDirection(ReadData.currentFileName); // 方向を読む
 
                 // 読んだデータを変数に格納する
-                string noString = drPrintData["No"].ToString().Trim();
                 string zipCodeString = drPrintData["ZipCode"].ToString().Trim();
                 string addressString1 = "";
                 string addressString2 = "";
@@ -350,8 +348,6 @@ namespace Dorlaza.HaGaKiPrint
 
                         for (int i = 0; i < addressArray2.Length; i++)
                         {
-                            byte[] textNumber = Encoding.Unicode.GetBytes(addressArray2, i, 1);
-                            string change = Encoding.Unicode.GetString(textNumber);
 
                             if (common.GetTextLength(addressArray2[i].ToString()) == 2)
                             {
@@ -375,7 +371,6 @@ namespace Dorlaza.HaGaKiPrint
                     if (zipCodeString != null && zipCodeString != "")
                     {
                         char[] zipCodeArray1 = zipCodeString.ToCharArray();
-                        float charWidth = gra.MeasureString(zipCodeArray1[0].ToString(), zipCode2Font).Width;
                         float gipWidth = common.ZipCodeWidthPixelPrint;
 
                         float splitWidth = common.SplitWidthPrint;
@@ -483,8 +478,6 @@ namespace Dorlaza.HaGaKiPrint
                         Array.Reverse(companyName2Array);
                         for (int i = 0; i < companyName2Array.Length; i++)
                         {
-                            byte[] textNumber = Encoding.Unicode.GetBytes(companyName2Array, i, 1);
-                            string change = Encoding.Unicode.GetString(textNumber);
                             if (common.GetTextLength(companyName2Array[i].ToString()) == 2)
                             {
                                 allFontWidth2 = allFontWidth2 - common.GetFontWidthPrint(companyName2Font);
@@ -505,7 +498,6 @@ namespace Dorlaza.HaGaKiPrint
                     if (zipCode2String != null && zipCode2String != "" && printType == "1")
                     {
                         char[] zipCode2Array = zipCode2String.ToCharArray();
-                        float charWidth = gra.MeasureString(zipCode2Array[0].ToString(), zipCode2Font).Width;
                         float gipWidth = common.ZipCodeWidthPixelPrint2;
                         float splitWidth = common.SplitWidthPrint;
 
@@ -641,9 +633,8 @@ namespace Dorlaza.HaGaKiPrint
 
                         SizeF charSize = gra.MeasureString(addressArray2[0].ToString(), address2Font);
 
-                        float ComWidth2 = charSize.Width;
 
-                        float ComWidth3 = common.ConvertPixelToMillimeter(ComWidth2);
+                        float ComWidth3 = common.ConvertPixelToMillimeter(charSize.Width);
 
                         float ComHeight=common.ConvertPixelToMillimeter(address2Font.GetHeight());
                 
@@ -672,8 +663,6 @@ namespace Dorlaza.HaGaKiPrint
                     {
                         char[] zipCodeArray1 = zipCodeString.ToCharArray();
                         Array.Reverse(zipCodeArray1);
-                        SizeF charSize = gra.MeasureString(zipCodeArray1[0].ToString(), zipCodeMaruFont);
-                        float charWidth = charSize.Width;
                         float gipWidth = common.ZipCodeWidthPixelPrint;
                         float splitWidth = common.SplitWidthPrint;
                         float printZipToLeft;
@@ -724,9 +713,8 @@ namespace Dorlaza.HaGaKiPrint
                         SizeF charSize = gra.MeasureString(peopleNameArray[0].ToString(), peopleNameFont);
 
 
-                        float Comwidth4 = charSize.Width;
 
-                        float ComWidth4 = common.ConvertPixelToMillimeter(Comwidth4);
+                        float ComWidth4 = common.ConvertPixelToMillimeter(charSize.Width);
                         float ComHeight4 = common.ConvertPixelToMillimeter(peopleNameFont.GetHeight());
 
                         for (int i = 0; i < peopleNameArray.Length; i++)
@@ -768,8 +756,7 @@ namespace Dorlaza.HaGaKiPrint
                         }
 
                         SizeF charSize = gra.MeasureString(companyName1Array[0].ToString(), companyName1Font);
-                        float charWidth2 = charSize.Width;
-                        float ComWidth5 = common.ConvertPixelToMillimeter(charWidth2);
+                        float ComWidth5 = common.ConvertPixelToMillimeter(charSize.Width);
                         float ComHeight = common.ConvertPixelToMillimeter(companyName1Font.GetHeight());
 
                         for (int i = 0; i < companyName1Array.Length; i++)
@@ -830,9 +817,8 @@ namespace Dorlaza.HaGaKiPrint
                         SizeF charSize = gra.MeasureString(companyName2Array[0].ToString(), companyName2Font);
 
 
-                        float ComWidth6 = charSize.Width;
 
-                        float ComWidth7 = common.ConvertPixelToMillimeter(ComWidth6);
+                        float ComWidth7 = common.ConvertPixelToMillimeter(charSize.Width);
 
                         float ComHeight7 = common.ConvertPixelToMillimeter(companyName2Font.GetHeight());
 
@@ -858,8 +844,6 @@ namespace Dorlaza.HaGaKiPrint
                     {
                         char[] zipCode2Array = zipCode2String.ToCharArray();
                         Array.Reverse(zipCode2Array);
-                        SizeF charSize = gra.MeasureString(zipCode2Array[0].ToString(), zipCode2Font);
-                        float charWidth = charSize.Width;
                         float gipWidth = common.ZipCodeWidthPixelPrint2;
                         float splitWidth = common.SplitWidthPrint;
                         float printZipToLeft;
@@ -906,8 +890,7 @@ namespace Dorlaza.HaGaKiPrint
 
                         SizeF charSize = gra.MeasureString(shopNameArray[0].ToString(), shopNameFont);
 
-                        float charWidth2 = charSize.Width;
-                        float ComWidth8 = common.ConvertPixelToMillimeter(charWidth2);
+                        float ComWidth8 = common.ConvertPixelToMillimeter(charSize.Width);
                         float ComHeight8 = common.ConvertPixelToMillimeter(shopNameFont.GetHeight());
 
                         for (int i = 0; i < shopNameArray.Length; i++)
