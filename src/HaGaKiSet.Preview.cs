@@ -192,7 +192,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     this.lblReceivedAddress1.Top -= this.offsetUp;
                 }
-                else if (Convert.ToInt16(Convert.ToInt16(e.Y - y)) > this.offsetDown)
+                else if (Convert.ToInt16(e.Y - y) > this.offsetDown)
                 {
                     this.lblReceivedAddress1.Top += this.offsetDown;
                 }
@@ -285,7 +285,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     this.lblReceivedAddress2.Height -= this.offsetUp;
                 }
-                else if (Convert.ToInt16(Convert.ToInt16(e.Y - y)) > this.offsetDown)
+                else if (Convert.ToInt16(e.Y - y) > this.offsetDown)
                 {
                     this.lblReceivedAddress2.Height += this.offsetDown;
                 }
@@ -374,7 +374,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     this.lblReceivedName.Top -= this.offsetUp;
                 }
-                else if (Convert.ToInt16(Convert.ToInt16(e.Y - y)) > this.offsetDown)
+                else if (Convert.ToInt16(e.Y - y) > this.offsetDown)
                 {
                     this.lblReceivedName.Top += this.offsetDown;
                 }
@@ -464,7 +464,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     this.lblSendAddress1.Top -= this.offsetUp;
                 }
-                else if (Convert.ToInt16(Convert.ToInt16(e.Y - y)) > this.offsetDown)
+                else if (Convert.ToInt16(e.Y - y) > this.offsetDown)
                 {
                     this.lblSendAddress1.Top += this.offsetDown;
                 }
@@ -553,7 +553,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     this.lblSendAddress2.Height -= this.offsetUp;
                 }
-                else if (Convert.ToInt16(Convert.ToInt16(e.Y - y)) > this.offsetDown)
+                else if (Convert.ToInt16(e.Y - y) > this.offsetDown)
                 {
                     this.lblSendAddress2.Height += this.offsetDown;
                 }
@@ -642,7 +642,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     this.lblSendName.Top -= this.offsetUp;
                 }
-                else if (Convert.ToInt16(Convert.ToInt16(e.Y - y)) > this.offsetDown)
+                else if (Convert.ToInt16(e.Y - y) > this.offsetDown)
                 {
                     this.lblSendName.Top += this.offsetDown;
                 }

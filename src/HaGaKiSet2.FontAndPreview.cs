@@ -476,7 +476,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     lblReceivedAddress1.Top = pnlReceivedZipCode.Bottom;
                 }
-                else if (lblReceivedAddress1.Bottom + Convert.ToInt16(Convert.ToInt16(e.Y - y)) > lblReceivedAddress2.Top)
+                else if (lblReceivedAddress1.Bottom + Convert.ToInt16(e.Y - y) > lblReceivedAddress2.Top)
                 {
                     lblReceivedAddress1.Top = lblReceivedAddress2.Top - common.GetFontHeight(lblReceivedAddress1.Font);
                 }
@@ -541,7 +541,7 @@ namespace Dorlaza.HaGaKiPrint
             if (lblReceivedAddress2.Top - Convert.ToInt16((y - e.Y)) < lblReceivedAddress1.Bottom)
             {
                 lblReceivedAddress2.Top = lblReceivedAddress1.Bottom;
-            } else if (lblReceivedAddress2.Bottom + Convert.ToInt16(Convert.ToInt16(e.Y - y)) > lblReceivedName.Top)
+            } else if (lblReceivedAddress2.Bottom + Convert.ToInt16(e.Y - y) > lblReceivedName.Top)
             {
                 lblReceivedAddress2.Top = lblReceivedName.Top - common.GetFontHeight(lblReceivedAddress2.Font);
             }
@@ -602,7 +602,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     lblReceivedName.Top = lblReceivedAddress2.Bottom;
                 }
-                else if (lblReceivedName.Bottom + Convert.ToInt16(Convert.ToInt16(e.Y - y)) > lblSendAddress1.Top)
+                else if (lblReceivedName.Bottom + Convert.ToInt16(e.Y - y) > lblSendAddress1.Top)
                 {
                     lblReceivedName.Top = lblSendAddress1.Top - common.GetFontHeight(lblReceivedName.Font);
                 }
@@ -669,7 +669,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     lblSendAddress1.Top = lblReceivedName.Bottom;
                 }
-                else if (lblSendAddress1.Bottom + Convert.ToInt16(Convert.ToInt16(e.Y - y)) > lblSendAddress2.Top)
+                else if (lblSendAddress1.Bottom + Convert.ToInt16(e.Y - y) > lblSendAddress2.Top)
                 {
                     lblSendAddress1.Top = lblSendAddress2.Top - common.GetFontHeight(lblSendAddress1.Font);
                 }
@@ -735,7 +735,7 @@ namespace Dorlaza.HaGaKiPrint
             {
                 lblSendAddress2.Top = lblSendAddress1.Bottom;
             }
-            else if (lblSendAddress2.Bottom + Convert.ToInt16(Convert.ToInt16(e.Y - y)) > lblSendName.Top)
+            else if (lblSendAddress2.Bottom + Convert.ToInt16(e.Y - y) > lblSendName.Top)
             {
                 lblSendAddress2.Top = lblSendName.Top - common.GetFontHeight(lblSendAddress2.Font);
             }

@@ -27,20 +27,20 @@ namespace Dorlaza.HaGaKiPrint
                 }
                 else
                 {
-                    this.lblSendName.Left = this.lblSendName.Left + System.Convert.ToInt16(Convert.ToInt16(e.X - x));
+                    this.lblSendName.Left = this.lblSendName.Left + Convert.ToInt16(e.X - x);
                 }
 
                 if (this.lblSendName.Top - System.Convert.ToInt16(y - e.Y) < this.lblSendAddress2.Bottom) //上へ移動
                 {
                     this.lblSendName.Top = this.lblSendAddress2.Bottom;
                 }
-                else if (this.lblSendName.Bottom + System.Convert.ToInt16(Convert.ToInt16(e.Y - y)) > this.pnlSendZipCode.Top) //下へ移動
+                else if (this.lblSendName.Bottom + Convert.ToInt16(e.Y - y) > this.pnlSendZipCode.Top) //下へ移動
                 {
                     this.lblSendName.Top = this.pnlSendZipCode.Top - common.GetFontHeight(this.lblSendName.Font); 
                 }
                 else
                 {
-                    this.lblSendName.Top = this.lblSendName.Top + System.Convert.ToInt16(Convert.ToInt16(e.Y - y));
+                    this.lblSendName.Top = this.lblSendName.Top + Convert.ToInt16(e.Y - y);
                 }
 
                 this.txtSendNameUp.Text = common.ConvertPixelToMillimeter(this.lblSendName.Top).ToString();
