@@ -297,8 +297,7 @@ namespace Dorlaza.HaGaKiPrint {
         /// <param name="fileName">xmlファイル名</param>
         private void SetParameters(String fileName) {
             try {
-                System.Collections.ArrayList arrayLine1 = new System.Collections.ArrayList();
-                arrayLine1 = xmlHelper.GetXMLValue(fileName);
+                System.Collections.ArrayList arrayLine1 = xmlHelper.GetXMLValue(fileName);
                 this.txtReceivedAddress1Up.Text = arrayLine1[1].ToString();
                 this.txtReceivedAddress1Left.Text = arrayLine1[2].ToString();
                 this.txtReceivedAddress1FontName.Text = arrayLine1[3].ToString();
@@ -362,8 +361,7 @@ namespace Dorlaza.HaGaKiPrint {
         /// <param name="type">書式の種類</param>
         private void SetDefaultParameters(String type) {
             try {
-                System.Collections.ArrayList arrayLine1 = new System.Collections.ArrayList();
-                arrayLine1 = xmlHelper.SetDefaultValue(type);
+                System.Collections.ArrayList arrayLine1 = xmlHelper.SetDefaultValue(type);
                 this.txtReceivedAddress1Up.Text = arrayLine1[1].ToString();
                 this.txtReceivedAddress1Left.Text = arrayLine1[2].ToString();
                 this.txtReceivedAddress1FontName.Text = arrayLine1[3].ToString();
