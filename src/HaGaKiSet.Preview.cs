@@ -794,8 +794,8 @@ namespace Dorlaza.HaGaKiPrint
         {
             try
             {
-                int aa;
-                if (!int.TryParse(this.txtReceivedAddress1Up.Text.Trim(), out aa))
+                int temp;
+                if (!int.TryParse(this.txtReceivedAddress1Up.Text.Trim(), out temp))
                 {
                     System.Windows.Forms.MessageBox.Show("整数を入力してください",
                         "確認", MessageBoxButtons.OK);
