@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace Dorlaza.HaGaKiPrint {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing.Drawing2D;
 using System.Drawing;
-using System.Drawing.Design;
 using System.Windows.Forms;
 
 namespace Dorlaza.HaGaKiPrint

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
-using System.Data.SqlClient;
 
 namespace Dorlaza.HaGaKiPrint
 {

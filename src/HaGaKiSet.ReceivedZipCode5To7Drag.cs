@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
-using System.Data.OleDb;
 using System.Windows.Forms;
-using System.Drawing.Drawing2D;
-using System.Drawing.Printing;
 
 namespace Dorlaza.HaGaKiPrint
 {

@@ -1,11 +1,7 @@
 using System;
-using System.Net.Mail;
-using System.Net.Mime;
 using System.Drawing;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using Microsoft.VisualBasic.FileIO;
 
 namespace Dorlaza.HaGaKiPrint
 {
