@@ -371,7 +371,7 @@ namespace Dorlaza.HaGaKiPrint
                     if (zipCodeString != null && zipCodeString != "")
                     {
                         char[] zipCodeArray1 = zipCodeString.ToCharArray();
-                        float gipWidth = common.ZipCodeWidthPixelPrint;
+                        float zipWidth = common.ZipCodeWidthPixelPrint;
 
                         float splitWidth = common.SplitWidthPrint;
 
@@ -379,13 +379,13 @@ namespace Dorlaza.HaGaKiPrint
                         for (int i = 0; i < zipCodeArray1.Length; i++)
                         {
                             byte[] textNumber = Encoding.Unicode.GetBytes(zipCodeArray1, i, 1);
-                            float printZipToLeft = fontToLeft3 + i * gipWidth;
+                            float printZipToLeft = fontToLeft3 + i * zipWidth;
                             string change1 = Encoding.Unicode.GetString(textNumber);
 
                             pageWidth = fontToBottom3;
                             if (i > 2)
                             {
-                                printZipToLeft = fontToLeft3 + i * gipWidth + splitWidth;
+                                printZipToLeft = fontToLeft3 + i * zipWidth + splitWidth;
                             }
                             printZipToLeft = printZipToLeft + leftMargin;
                             pageWidth = pageWidth + topMargin;
@@ -498,19 +498,19 @@ namespace Dorlaza.HaGaKiPrint
                     if (zipCode2String != null && zipCode2String != "" && printType == "1")
                     {
                         char[] zipCode2Array = zipCode2String.ToCharArray();
-                        float gipWidth = common.ZipCodeWidthPixelPrint2;
+                        float zipWidth = common.ZipCodeWidthPixelPrint2;
                         float splitWidth = common.SplitWidthPrint;
 
                         for (int i = 0; i < zipCode2Array.Length; i++)
                         {
                             byte[] textNumber = Encoding.Unicode.GetBytes(zipCode2Array, i, 1);
-                            float printZipToLeft = dataToLeft + fontToLeft7 + i * gipWidth;
+                            float printZipToLeft = dataToLeft + fontToLeft7 + i * zipWidth;
                             string change1 = Encoding.Unicode.GetString(textNumber);
 
                             pageWidth = fontToBottom7;
                             if (i > 2)
                             {
-                                printZipToLeft = fontToLeft7 + i * gipWidth + splitWidth;
+                                printZipToLeft = fontToLeft7 + i * zipWidth + splitWidth;
                             }
 
                             printZipToLeft = printZipToLeft + leftMargin;
@@ -663,19 +663,19 @@ namespace Dorlaza.HaGaKiPrint
                     {
                         char[] zipCodeArray1 = zipCodeString.ToCharArray();
                         Array.Reverse(zipCodeArray1);
-                        float gipWidth = common.ZipCodeWidthPixelPrint;
+                        float zipWidth = common.ZipCodeWidthPixelPrint;
                         float splitWidth = common.SplitWidthPrint;
                         float printZipToLeft;
 
                         for (int i = 0; i < zipCodeArray1.Length; i++)
                         {
                             byte[] textNumber = Encoding.Unicode.GetBytes(zipCodeArray1, i, 1);
-                            printZipToLeft = pageHeight - fontToLeft3 - (i + 1) * gipWidth;
+                            printZipToLeft = pageHeight - fontToLeft3 - (i + 1) * zipWidth;
                             string change1 = Encoding.Unicode.GetString(textNumber);
                             pageWidth = fontToBottom3;
                             if (i > 3)
                             {
-                                printZipToLeft = pageHeight - fontToLeft3 - (i + 1) * gipWidth - splitWidth;
+                                printZipToLeft = pageHeight - fontToLeft3 - (i + 1) * zipWidth - splitWidth;
                             }
                             printZipToLeft = printZipToLeft + leftMargin;
                             pageWidth = pageWidth + topMargin;
@@ -844,19 +844,19 @@ namespace Dorlaza.HaGaKiPrint
                     {
                         char[] zipCode2Array = zipCode2String.ToCharArray();
                         Array.Reverse(zipCode2Array);
-                        float gipWidth = common.ZipCodeWidthPixelPrint2;
+                        float zipWidth = common.ZipCodeWidthPixelPrint2;
                         float splitWidth = common.SplitWidthPrint;
                         float printZipToLeft;
 
                         for (int i = 0; i < zipCode2Array.Length; i++)
                         {
                             byte[] textNumber = Encoding.Unicode.GetBytes(zipCode2Array, i, 1);
-                            printZipToLeft = pageHeight - fontToLeft7 - (i + 1) * gipWidth;
+                            printZipToLeft = pageHeight - fontToLeft7 - (i + 1) * zipWidth;
                             string change1 = Encoding.Unicode.GetString(textNumber);
                             pageWidth = fontToBottom7;
                             if (i > 3)
                             {
-                                printZipToLeft = pageHeight - fontToLeft7 - (i + 1) * gipWidth - splitWidth;
+                                printZipToLeft = pageHeight - fontToLeft7 - (i + 1) * zipWidth - splitWidth;
                             }
                             printZipToLeft = printZipToLeft + leftMargin;
                             pageWidth = pageWidth + topMargin;
