@@ -950,12 +950,9 @@ namespace Dorlaza.HaGaKiPrint
 			try 
 			{
 				isModified = true;
-				if (this.txtSendZipCode3.Text.Length == 3) 
-				{
-					this.lblZipCode2_1.Text = this.txtSendZipCode3.Text.Substring(0, 1);
-					this.lblZipCode2_2.Text = this.txtSendZipCode3.Text.Substring(1, 1);
-					this.lblZipCode2_3.Text = this.txtSendZipCode3.Text.Substring(2, 1);
-				}
+				this.lblZipCode2_1.Text = this.txtSendZipCode3.Text.PadRight(3).Substring(0, 1);
+				this.lblZipCode2_2.Text = this.txtSendZipCode3.Text.PadRight(3).Substring(1, 1);
+				this.lblZipCode2_3.Text = this.txtSendZipCode3.Text.PadRight(3).Substring(2, 1);
 			}
 			catch(System.Exception ex)
 			{
@@ -971,13 +968,10 @@ namespace Dorlaza.HaGaKiPrint
 			try 
 			{
 				isModified = true;
-				if (this.txtSendZipCode4.Text.Length == 4) 
-				{
-					this.lblZipCode2_4.Text = this.txtSendZipCode4.Text.Substring(0, 1);
-					this.lblZipCode2_5.Text = this.txtSendZipCode4.Text.Substring(1, 1);
-					this.lblZipCode2_6.Text = this.txtSendZipCode4.Text.Substring(2, 1);
-					this.lblZipCode2_7.Text = this.txtSendZipCode4.Text.Substring(3, 1);
-				}
+				this.lblZipCode2_4.Text = this.txtSendZipCode4.Text.PadRight(4).Substring(0, 1);
+				this.lblZipCode2_5.Text = this.txtSendZipCode4.Text.PadRight(4).Substring(1, 1);
+				this.lblZipCode2_6.Text = this.txtSendZipCode4.Text.PadRight(4).Substring(2, 1);
+				this.lblZipCode2_7.Text = this.txtSendZipCode4.Text.PadRight(4).Substring(3, 1);
 			}
 			catch(System.Exception ex)
 			{

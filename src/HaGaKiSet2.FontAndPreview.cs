@@ -264,12 +264,9 @@ namespace Dorlaza.HaGaKiPrint
             {
                 isModified = true;
 
-                if (txtSendZipCode3.Text.Length == 3)
-                {
-                    lblZipCode2_1.Text = txtSendZipCode3.Text.Substring(0, 1);
-                    lblZipCode2_2.Text = txtSendZipCode3.Text.Substring(1, 1);
-                    lblZipCode2_3.Text = txtSendZipCode3.Text.Substring(2, 1);
-                }
+                lblZipCode2_1.Text = txtSendZipCode3.Text.PadRight(3).Substring(0, 1);
+                lblZipCode2_2.Text = txtSendZipCode3.Text.PadRight(3).Substring(1, 1);
+                lblZipCode2_3.Text = txtSendZipCode3.Text.PadRight(3).Substring(2, 1);
             }
             catch (Exception ex)
             {
@@ -284,13 +281,10 @@ namespace Dorlaza.HaGaKiPrint
             {
                 isModified = true;
 
-                if (txtSendZipCode4.Text.Length == 4)
-                {
-                    lblZipCode2_4.Text = txtSendZipCode4.Text.Substring(0, 1);
-                    lblZipCode2_5.Text = txtSendZipCode4.Text.Substring(1, 1);
-                    lblZipCode2_6.Text = txtSendZipCode4.Text.Substring(2, 1);
-                    lblZipCode2_7.Text = txtSendZipCode4.Text.Substring(3, 1);
-                }
+                lblZipCode2_4.Text = txtSendZipCode4.Text.PadRight(4).Substring(0, 1);
+                lblZipCode2_5.Text = txtSendZipCode4.Text.PadRight(4).Substring(1, 1);
+                lblZipCode2_6.Text = txtSendZipCode4.Text.PadRight(4).Substring(2, 1);
+                lblZipCode2_7.Text = txtSendZipCode4.Text.PadRight(4).Substring(3, 1);
             }
             catch (Exception ex)
             {

@@ -16,6 +16,11 @@ namespace Dorlaza.HaGaKiPrint.Tests
             return string.Concat(ZipLabels1.Select(name => Text(form, name)));
         }
 
+        private static string SendZipCode(object form)
+        {
+            return string.Concat(Enumerable.Range(1, 7).Select(i => Text(form, "lblZipCode2_" + i)));
+        }
+
         [Fact]
         public void Open_WithoutLayoutFile_PreviewsTheFirstCheckedRecord()
         {
@@ -127,7 +132,7 @@ namespace Dorlaza.HaGaKiPrint.Tests
             }
 
             Assert.Equal("", Messages(() => Call(form, "DrawLayout")));
-            Assert.Equal("1502   ", string.Concat(Enumerable.Range(1, 7).Select(i => Text(form, "lblZipCode2_" + i))));
+            Assert.Equal("1502   ", SendZipCode(form));
             Assert.Equal(common.ConvertMillimeterToPixel(Convert.ToInt32(Text(form, "txtSendZipCodeUp"))), Get<Panel>(form, "pnlSendZipCode").Top);
 
             Assert.True(new XMLHelper().CreateXML((ArrayList)Call(form, "GetParameters"), "郵便テスト"));
@@ -143,10 +148,13 @@ namespace Dorlaza.HaGaKiPrint.Tests
 
             Get<TextBox>(reopened, "txtSendZipCode3").Text = "";
             Get<TextBox>(reopened, "txtSendZipCode4").Text = "";
+            Assert.Equal("", SendZipCode(reopened).Trim());
             Assert.Equal("", Messages(() => Get<RadioButton>(reopened, "rbHorizontal").Checked = true));
             HaGaKiSet2 horizontal = Application.OpenForms.OfType<HaGaKiSet2>().Single();
             Assert.Equal("", Text(horizontal, "txtSendZipCode3").Trim());
+            Get<TextBox>(horizontal, "txtSendZipCode4").Text = "0002";
             Get<TextBox>(horizontal, "txtSendZipCode4").Text = "";
+            Assert.Equal("", SendZipCode(horizontal).Trim());
             Assert.Equal("", Messages(() => Call(horizontal, "DrawLayout")));
             horizontal.Dispose();
         }
