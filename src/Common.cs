@@ -288,6 +288,21 @@ namespace Dorlaza.HaGaKiPrint
         }
 
         /// <summary>
+        /// 文字列の長さによって、そのフォント（1ポイント）の高さを取る
+        /// </summary>
+        /// <param name="fontName">フォント名</param>
+        /// <param name="fontStyle">フォントスタイル</param>
+        /// <param name="text">文字列</param>
+        /// <returns>文字列のpixel値</returns>
+        public int GetTextHeight(string fontName, FontStyle fontStyle, string text)
+        {
+            using (Font font = new Font(fontName, 1f, fontStyle))
+            {
+                return GetTextHeight(font, text);
+            }
+        }
+
+        /// <summary>
         /// 改修03/09　マルチバイト対応
         /// 文字列の長さによって、文字列の幅を取る
         /// </summary>
@@ -530,15 +545,17 @@ namespace Dorlaza.HaGaKiPrint
                 //初期値
                 int newFontSize = fontSize - 1;
 
-                Graphics g = lblControl.CreateGraphics();
-                for (; newFontSize > 0; newFontSize--)
+                using (Graphics g = lblControl.CreateGraphics())
                 {
-                    using (Font font = new Font(fontName, newFontSize, fontStyle))
+                    for (; newFontSize > 0; newFontSize--)
                     {
-                        //フォントの幅が枠より小さくなったら、FontSizeを終了する
-                        if (g.MeasureString(text, font).Width <= width)
+                        using (Font font = new Font(fontName, newFontSize, fontStyle))
                         {
-                            break;
+                            //フォントの幅が枠より小さくなったら、FontSizeを終了する
+                            if (g.MeasureString(text, font).Width <= width)
+                            {
+                                break;
+                            }
                         }
                     }
                 }

@@ -746,7 +746,7 @@ namespace Dorlaza.HaGaKiPrint
         {
             try
             {
-                using (Pen p = new Pen(new SolidBrush(color), 2))
+                using (Pen p = new Pen(color, 2))
                 {
                     g.DrawLine(p, new Point(0, 0), new Point(width, 0));
                     g.DrawLine(p, new Point(width, 0), new Point(width, height));
@@ -768,7 +768,7 @@ namespace Dorlaza.HaGaKiPrint
         {
             try
             {
-                using (Pen p = new Pen(new SolidBrush(color), 2))
+                using (Pen p = new Pen(color, 2))
                 {
                     g.DrawLine(p, new Point(0, height), new Point(width, height));
                     g.DrawLine(p, new Point(width, 0), new Point(width, height));
@@ -831,7 +831,7 @@ namespace Dorlaza.HaGaKiPrint
 
                     if (this.lblReceivedAddress1.Top < this.pnlReceivedZipCode.Bottom ||
                             this.lblReceivedAddress1.Top > (this.pnlSendZipCode.Top -
-                            this.common.GetTextHeight(new Font(this.lblReceivedAddress1.Font.Name, 1, this.lblReceivedAddress1.Font.Style), this.lblReceivedAddress1.Text)))
+                            this.common.GetTextHeight(this.lblReceivedAddress1.Font.Name, this.lblReceivedAddress1.Font.Style, this.lblReceivedAddress1.Text)))
                     {
                         System.Windows.Forms.MessageBox.Show("入力値無効。正しい値を入力してください。" + "\n" + "値の範囲「例：" + this.ReturnMessageUpDown(this.pnlReceivedZipCode.Bottom, this.pnlSendZipCode.Top,
                             this.lblReceivedAddress1.Font, this.lblReceivedAddress1, true) + "」",

@@ -12,12 +12,12 @@ namespace Dorlaza.HaGaKiPrint {
         		int intCalculation = common.ConvertPixelToMillimeter(top);
         		strReturnValue = intCalculation.ToString();
 
-        		int intCalculation2 = common.ConvertPixelToMillimeter( bottom - common.GetTextHeight(new Font(font.Name, 1, font.Style), lblControl.Text)) - 1;
+        		int intCalculation2 = common.ConvertPixelToMillimeter( bottom - common.GetTextHeight(font.Name, font.Style, lblControl.Text)) - 1;
         		strReturnValue2 = intCalculation2.ToString();
 
         		return strReturnValue + "～" + strReturnValue2;
         	} else {
-				int intCalculation = common.ConvertPixelToMillimeter((common.LayOutPanelHeight - top) - common.GetTextHeight(new Font(font.Name, 1f, font.Style), lblControl.Text)) - 1;
+				int intCalculation = common.ConvertPixelToMillimeter((common.LayOutPanelHeight - top) - common.GetTextHeight(font.Name, font.Style, lblControl.Text)) - 1;
 				strReturnValue = intCalculation.ToString();
 
         	    strReturnValue2 = common.ConvertPixelToMillimeter(common.LayOutPanelHeight - bottom).ToString();
@@ -38,12 +38,12 @@ namespace Dorlaza.HaGaKiPrint {
         }
 
         private int MaxHeight() {
-            int intReceivedAddress1 = common.GetTextHeight(new Font(lblReceivedAddress1.Font.Name, 1f, lblReceivedAddress1.Font.Style), lblReceivedAddress1.Text);
-            int intReceivedAddress2 = common.GetTextHeight(new Font(lblReceivedAddress2.Font.Name, 1f, lblReceivedAddress2.Font.Style), lblReceivedAddress2.Text);
-            int intReceivedName = common.GetTextHeight(new Font(lblReceivedName.Font.Name, 1f, lblReceivedName.Font.Style), lblReceivedName.Text);
-            int intSendAddress1 = common.GetTextHeight(new Font(lblSendAddress1.Font.Name, 1f, lblSendAddress1.Font.Style), lblSendAddress1.Text);
-            int intSendAddress2 = common.GetTextHeight(new Font(lblSendAddress2.Font.Name, 1f, lblSendAddress2.Font.Style), lblSendAddress2.Text);
-            int intSendName = common.GetTextHeight(new Font(lblSendName.Font.Name, 1f, lblSendName.Font.Style), lblSendName.Text);
+            int intReceivedAddress1 = common.GetTextHeight(lblReceivedAddress1.Font.Name, lblReceivedAddress1.Font.Style, lblReceivedAddress1.Text);
+            int intReceivedAddress2 = common.GetTextHeight(lblReceivedAddress2.Font.Name, lblReceivedAddress2.Font.Style, lblReceivedAddress2.Text);
+            int intReceivedName = common.GetTextHeight(lblReceivedName.Font.Name, lblReceivedName.Font.Style, lblReceivedName.Text);
+            int intSendAddress1 = common.GetTextHeight(lblSendAddress1.Font.Name, lblSendAddress1.Font.Style, lblSendAddress1.Text);
+            int intSendAddress2 = common.GetTextHeight(lblSendAddress2.Font.Name, lblSendAddress2.Font.Style, lblSendAddress2.Text);
+            int intSendName = common.GetTextHeight(lblSendName.Font.Name, lblSendName.Font.Style, lblSendName.Text);
 
             int intReturnValue = intReceivedAddress1;
             if (intReceivedAddress2 > intReturnValue) {

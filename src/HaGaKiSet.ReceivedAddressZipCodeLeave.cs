@@ -125,7 +125,7 @@ namespace Dorlaza.HaGaKiPrint
 					lblReceivedAddress2.Height = common.LayOutPanelHeight - common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedAddress2Down.Text.Trim())) - common.ConvertMillimeterToPixel(Convert.ToInt32(txtReceivedZipCodeUp.Text.Trim())) - common.ZipCodeHeightPixel;
 					SetFont(this.lblReceivedAddress2, tempAddress2Font);
 
-					if (lblReceivedAddress2.Bottom < pnlReceivedZipCode.Bottom + common.GetTextHeight(new Font(lblReceivedAddress2.Font.Name, 1, lblReceivedAddress2.Font.Style), lblReceivedAddress2.Text)
+					if (lblReceivedAddress2.Bottom < pnlReceivedZipCode.Bottom + common.GetTextHeight(lblReceivedAddress2.Font.Name, lblReceivedAddress2.Font.Style, lblReceivedAddress2.Text)
 						|| lblReceivedAddress2.Bottom > pnlSendZipCode.Top)
 					{
 						MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + ReturnMessageUpDown(pnlReceivedZipCode.Bottom, pnlSendZipCode.Top, lblReceivedAddress2.Font, lblReceivedAddress2, false) + "」", "確認", MessageBoxButtons.OK);

@@ -54,7 +54,7 @@ namespace Dorlaza.HaGaKiPrint
 					// データの妥当性確認
 					if (this.lblReceivedName.Top < pnlReceivedZipCode.Bottom ||
 						this.lblReceivedName.Top > pnlSendZipCode.Top -
-						this.common.GetTextHeight(new Font(this.lblReceivedName.Font.Name, 1, this.lblReceivedName.Font.Style), this.lblReceivedName.Text))	// 上にはみ出たらエラー
+						this.common.GetTextHeight(this.lblReceivedName.Font.Name, this.lblReceivedName.Font.Style, this.lblReceivedName.Text))	// 上にはみ出たらエラー
 					{
 						MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" +
 							this.ReturnMessageUpDown(this.pnlReceivedZipCode.Bottom, pnlSendZipCode.Top, this.lblReceivedName.Font, this.lblReceivedName, true) +
@@ -197,7 +197,7 @@ namespace Dorlaza.HaGaKiPrint
 					// データの妥当性確認
 					if (this.lblSendAddress1.Top < pnlReceivedZipCode.Bottom ||
 						this.lblSendAddress1.Top > pnlSendZipCode.Top -
-						this.common.GetTextHeight(new Font(this.lblSendAddress1.Font.Name, 1, this.lblSendAddress1.Font.Style), this.lblSendAddress1.Text))	// 上にはみ出たらエラー
+						this.common.GetTextHeight(this.lblSendAddress1.Font.Name, this.lblSendAddress1.Font.Style, this.lblSendAddress1.Text))	// 上にはみ出たらエラー
 					{
 						MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" +
 							this.ReturnMessageUpDown(this.pnlReceivedZipCode.Bottom, pnlSendZipCode.Top, this.lblSendAddress1.Font, this.lblSendAddress1, true) +
@@ -358,7 +358,7 @@ namespace Dorlaza.HaGaKiPrint
 					// データの妥当性確認
 					if (this.lblSendAddress2.Bottom > pnlSendZipCode.Top ||
 						this.lblSendAddress2.Bottom < pnlReceivedZipCode.Bottom +
-						this.common.GetTextHeight(new Font(this.lblSendAddress2.Font.Name, 1, this.lblSendAddress2.Font.Style), this.lblSendAddress2.Text)) // 上にはみ出たらエラー
+						this.common.GetTextHeight(this.lblSendAddress2.Font.Name, this.lblSendAddress2.Font.Style, this.lblSendAddress2.Text)) // 上にはみ出たらエラー
 					{
 						MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" +
 							this.ReturnMessageUpDown(this.pnlReceivedZipCode.Bottom, pnlSendZipCode.Top, this.lblSendAddress2.Font, this.lblSendAddress2, false) +

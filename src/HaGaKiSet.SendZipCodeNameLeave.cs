@@ -234,7 +234,7 @@ namespace Dorlaza.HaGaKiPrint
                 {
                     lblSendName.Height = common.ConvertMillimeterToPixel(Convert.ToInt32(txtSendZipCodeUp.Text.Trim()) - Convert.ToInt32(txtSendNameUp.Text.Trim()));
                     SetFont(lblSendName, fonOld);
-                    if (lblSendName.Top < pnlReceivedZipCode.Bottom || lblSendName.Top > pnlSendZipCode.Top - common.GetTextHeight(new Font(lblSendName.Font.Name, 1, lblSendName.Font.Style), lblSendName.Text))
+                    if (lblSendName.Top < pnlReceivedZipCode.Bottom || lblSendName.Top > pnlSendZipCode.Top - common.GetTextHeight(lblSendName.Font.Name, lblSendName.Font.Style, lblSendName.Text))
                     {
                         MessageBox.Show("入力値無効。正しい値を入力してください。\n値の範囲「例：" + ReturnMessageUpDown(pnlReceivedZipCode.Bottom, pnlSendZipCode.Top, lblSendName.Font, lblSendName, true) + "」", "確認", MessageBoxButtons.OK);
                         txtSendNameUp.Text = this.beforeChangedValue[(int)settingTypeKind.SendNameUp];

@@ -351,7 +351,9 @@ namespace Dorlaza.HaGaKiPrint
                             common.ConvertFontStyle(this.txtReceivedAddress2FontType.Text.Trim()));
                         if (lblControl.Font.Size > this.lblReceivedAddress1.Font.Size)
                         {
+                            Font oversizedFont = lblControl.Font;
                             lblControl.Font = new Font(lblControl.Font.Name, this.lblReceivedAddress1.Font.Size, lblControl.Font.Style);
+                            oversizedFont.Dispose();
                         }
                         break;
                     case "lblReceivedName":
@@ -377,7 +379,9 @@ namespace Dorlaza.HaGaKiPrint
                             common.ConvertFontStyle(this.txtSendAddress2FontType.Text.Trim()));
                         if (lblControl.Font.Size > this.lblSendAddress1.Font.Size)
                         {
+                            Font oversizedFont = lblControl.Font;
                             lblControl.Font = new Font(lblControl.Font.Name, this.lblSendAddress1.Font.Size, lblControl.Font.Style);
+                            oversizedFont.Dispose();
                         }
                         break;
                     case "lblSendName":

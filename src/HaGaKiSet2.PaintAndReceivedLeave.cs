@@ -87,7 +87,7 @@ namespace Dorlaza.HaGaKiPrint
 
             try
             {
-                using (Pen p = new Pen(new System.Drawing.SolidBrush(color), 2f))
+                using (Pen p = new Pen(color, 2f))
                 {
                     g.DrawLine(p, new System.Drawing.Point(0, 0), new System.Drawing.Point(width, 0)); //上線
                     g.DrawLine(p, new System.Drawing.Point(0, 0), new System.Drawing.Point(0, height)); //左線
@@ -107,7 +107,7 @@ namespace Dorlaza.HaGaKiPrint
 
             try
             {
-                using (Pen p = new Pen(new System.Drawing.SolidBrush(color), 2f))
+                using (Pen p = new Pen(color, 2f))
                 {
                     g.DrawLine(p, new System.Drawing.Point(0, 0), new System.Drawing.Point(width, 0)); //上線
                     g.DrawLine(p, new System.Drawing.Point(width, 0), new System.Drawing.Point(width, height)); //右線

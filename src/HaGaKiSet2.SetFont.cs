@@ -41,7 +41,9 @@ namespace Dorlaza.HaGaKiPrint
 
                         if (lblControl.Font.Size > lblReceivedAddress1.Font.Size)
                         {
+                            Font oversizedFont = lblControl.Font;
                             lblControl.Font = new Font(lblControl.Font.Name, lblReceivedAddress1.Font.Size, lblControl.Font.Style);
+                            oversizedFont.Dispose();
                         }
                         break;
 
@@ -76,7 +78,9 @@ namespace Dorlaza.HaGaKiPrint
 
                         if (lblControl.Font.Size > lblSendAddress1.Font.Size)
                         {
+                            Font oversizedFont = lblControl.Font;
                             lblControl.Font = new Font(lblControl.Font.Name, lblSendAddress1.Font.Size, lblControl.Font.Style);
+                            oversizedFont.Dispose();
                         }
                         break;
 
@@ -366,7 +370,10 @@ namespace Dorlaza.HaGaKiPrint
             int temp;
 
             // 左右の最小はいつでも0なのでここは処理しない
-            temp = common.ConvertPixelToMillimeter(common.LayOutPanelWidth - common.GetTextWidth(new Font(lblControl.Font.Name, 1, lblControl.Font.Style), lblControl.Text)) - 1;
+            using (Font widthFont = new Font(lblControl.Font.Name, 1, lblControl.Font.Style))
+            {
+                temp = common.ConvertPixelToMillimeter(common.LayOutPanelWidth - common.GetTextWidth(widthFont, lblControl.Text)) - 1;
+            }
             message = "0～" + temp;
 
             return message;
