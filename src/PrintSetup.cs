@@ -75,6 +75,7 @@ namespace Dorlaza.HaGaKiPrint
             catch (Exception ex)
             {
                 common.WriteExceptionLog(ex.Message, "PrintSetup", "PrintSetup_Load");
+                printDetail.Close();
                 MessageBox.Show("下記の原因があって、操作は中止られます。誠に申し訳ございません。" + "\n" + ex.Message);
             }
         }
@@ -296,6 +297,7 @@ namespace Dorlaza.HaGaKiPrint
                             float minSize1 = common.CalculateFontSize2(addressString1, printWordNum,
                                                             arrayParameters[3].ToString(),
                                                             common.ConvertFontStyle(arrayParameters[5].ToString().Trim()), (int)address1Font.Size);
+                            address1Font.Dispose();
                             address1Font = new Font(arrayParameters[3].ToString(), minSize1, common.ConvertFontStyle(arrayParameters[5].ToString().Trim()));
                             minSize = minSize1;
                         }
@@ -327,6 +329,7 @@ namespace Dorlaza.HaGaKiPrint
                             {
                                 minSize2 = minSize;
                             }
+                            address2Font.Dispose();
                             address2Font = new Font(arrayParameters[8].ToString(),
                                                           minSize2,
                                                           common.ConvertFontStyle(arrayParameters[10].ToString().Trim()));
@@ -335,6 +338,7 @@ namespace Dorlaza.HaGaKiPrint
                         {
                             if (address2Font.Size > minSize)
                             {
+                                address2Font.Dispose();
                                 address2Font = new Font(arrayParameters[8].ToString(),
                                                            minSize,
                                                            common.ConvertFontStyle(arrayParameters[10].ToString().Trim()));
@@ -405,6 +409,7 @@ namespace Dorlaza.HaGaKiPrint
                             float minSize3 = common.CalculateFontSize2(peopleNameString, printWordNum,
                                                             arrayParameters[18].ToString(),
                                                             common.ConvertFontStyle(arrayParameters[20].ToString().Trim()), (int)peopleNameFont.Size);
+                            peopleNameFont.Dispose();
                             peopleNameFont = new Font(arrayParameters[18].ToString(), minSize3, common.ConvertFontStyle(arrayParameters[20].ToString().Trim()));
                         }
 
@@ -428,6 +433,7 @@ namespace Dorlaza.HaGaKiPrint
                                                             arrayParameters[25].ToString(),
                                                             common.ConvertFontStyle(arrayParameters[27].ToString().Trim()), (int)companyName1Font.Size);
                             minSize = minSize4;
+                            companyName1Font.Dispose();
                             companyName1Font = new Font(arrayParameters[25].ToString(), minSize4, common.ConvertFontStyle(arrayParameters[27].ToString().Trim()));
                         }
                         else
@@ -459,6 +465,7 @@ namespace Dorlaza.HaGaKiPrint
                             {
                                 minSize5 = minSize;
                             }
+                            companyName2Font.Dispose();
                             companyName2Font = new Font(arrayParameters[31].ToString(),
                                                           minSize5,
                                                           common.ConvertFontStyle(arrayParameters[33].ToString().Trim()));
@@ -467,6 +474,7 @@ namespace Dorlaza.HaGaKiPrint
                         {
                             if (companyName2Font.Size > minSize)
                             {
+                                companyName2Font.Dispose();
                                 companyName2Font = new Font(arrayParameters[31].ToString(),
                                                            minSize,
                                                            common.ConvertFontStyle(arrayParameters[33].ToString().Trim()));
@@ -532,6 +540,7 @@ namespace Dorlaza.HaGaKiPrint
                                                             arrayParameters[43].ToString(),
                                                             common.ConvertFontStyle(arrayParameters[45].ToString().Trim()),
                                                             (int)shopNameFont.Size);
+                            shopNameFont.Dispose();
                             shopNameFont = new Font(arrayParameters[43].ToString(), minSize6, common.ConvertFontStyle(arrayParameters[45].ToString().Trim()));
                         }
 
@@ -561,6 +570,7 @@ namespace Dorlaza.HaGaKiPrint
                                                                  common.ConvertFontStyle(arrayParameters[5].ToString().Trim()),
                                                                  (int)address1Font.Size);
                             minSize = minSize1;
+                            address1Font.Dispose();
                             address1Font = new Font(arrayParameters[3].ToString(),
                                                           minSize1,
                                                           common.ConvertFontStyle(arrayParameters[5].ToString().Trim()));
@@ -617,6 +627,7 @@ namespace Dorlaza.HaGaKiPrint
                             {
                                 minSize2 = minSize;
                             }
+                            address2Font.Dispose();
                             address2Font = new Font(arrayParameters[8].ToString(),
                                                           minSize2,
                                                           common.ConvertFontStyle(arrayParameters[10].ToString().Trim()));
@@ -625,6 +636,7 @@ namespace Dorlaza.HaGaKiPrint
                         {
                             if (address2Font.Size > minSize)
                             {
+                                address2Font.Dispose();
                                 address2Font = new Font(arrayParameters[8].ToString(),
                                                            minSize,
                                                            common.ConvertFontStyle(arrayParameters[10].ToString().Trim()));
@@ -704,6 +716,7 @@ namespace Dorlaza.HaGaKiPrint
                                                                  arrayParameters[18].ToString(),
                                                                  common.ConvertFontStyle(arrayParameters[20].ToString().Trim()),
                                                                  (int)peopleNameFont.Size);
+                            peopleNameFont.Dispose();
                             peopleNameFont = new Font(arrayParameters[18].ToString(),
                                                           minSize3,
                                                           common.ConvertFontStyle(arrayParameters[20].ToString().Trim()));
@@ -746,6 +759,7 @@ namespace Dorlaza.HaGaKiPrint
                                                                  common.ConvertFontStyle(arrayParameters[27].ToString().Trim()),
                                                                  (int)companyName1Font.Size);
                             minSize = minSize4;
+                            companyName1Font.Dispose();
                             companyName1Font = new Font(arrayParameters[25].ToString(),
                                                           minSize4,
                                                           common.ConvertFontStyle(arrayParameters[27].ToString().Trim()));
@@ -798,6 +812,7 @@ namespace Dorlaza.HaGaKiPrint
                             {
                                 minSize5 = minSize;
                             }
+                            companyName2Font.Dispose();
                             companyName2Font = new Font(arrayParameters[31].ToString(),
                                                           minSize5,
                                                           common.ConvertFontStyle(arrayParameters[33].ToString().Trim()));
@@ -806,6 +821,7 @@ namespace Dorlaza.HaGaKiPrint
                         {
                             if (companyName2Font.Size > minSize)
                             {
+                                companyName2Font.Dispose();
                                 companyName2Font = new Font(arrayParameters[31].ToString(),
                                                            minSize,
                                                            common.ConvertFontStyle(arrayParameters[33].ToString().Trim()));
@@ -885,6 +901,7 @@ namespace Dorlaza.HaGaKiPrint
                                                            arrayParameters[43].ToString(),
                                                            common.ConvertFontStyle(arrayParameters[45].ToString().Trim()),
                                                            (int)shopNameFont.Size);
+                            shopNameFont.Dispose();
                             shopNameFont = new Font(arrayParameters[43].ToString(), minSize6, common.ConvertFontStyle(arrayParameters[45].ToString().Trim()));
                         }
 
@@ -907,6 +924,15 @@ namespace Dorlaza.HaGaKiPrint
                     }
                 }
 
+                gra.Dispose();
+                address1Font.Dispose();
+                address2Font.Dispose();
+                zipCodeMaruFont.Dispose();
+                peopleNameFont.Dispose();
+                companyName1Font.Dispose();
+                companyName2Font.Dispose();
+                zipCode2Font.Dispose();
+                shopNameFont.Dispose();
             }
             catch (Exception ex)
             {
