@@ -94,6 +94,8 @@ namespace Dorlaza.HaGaKiPrint
         /// </summary>
         private void ReadFile()
         {
+            StreamReader sr = null;
+            StreamWriter ss = null;
             try
             {
                  if (!File.Exists(common.CSVFilePath))//csvデータフィを存在しのを判定
@@ -103,8 +105,8 @@ namespace Dorlaza.HaGaKiPrint
                     Environment.Exit(0);
                 }
 
-                StreamReader sr = new StreamReader(common.CSVFilePath, Encoding.GetEncoding("Shift-JIS"));
-                StreamWriter ss = new StreamWriter(common.ErrorDataPath + errFile, false, Encoding.GetEncoding("Shift-JIS"));
+                sr = new StreamReader(common.CSVFilePath, Encoding.GetEncoding("Shift-JIS"));
+                ss = new StreamWriter(common.ErrorDataPath + errFile, false, Encoding.GetEncoding("Shift-JIS"));
                 string lineStr;
                 int okErrFlag = 0;
 
@@ -278,6 +280,17 @@ namespace Dorlaza.HaGaKiPrint
             {
                 common.WriteExceptionLog(ex.Message, this.Name, "ReadFile");
                 MessageBox.Show("下記の原因があって、操作は中止られます。誠に申し訳ございません。\n" + ex.Message);
+            }
+            finally
+            {
+                if (ss != null)
+                {
+                    ss.Close();
+                }
+                if (sr != null)
+                {
+                    sr.Close();
+                }
             }
 
         }
