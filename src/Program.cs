@@ -37,6 +37,7 @@ namespace Dorlaza.HaGaKiPrint {
 		static void Application_ThreadException(object sender, ThreadExceptionEventArgs e) {
 			Common common = new Common();
 			common.WriteExceptionLog(e.Exception.Message, "Program", "Application_ThreadException");
+			MessageBox.Show("下記の原因があって、操作は中止られます。誠に申し訳ございません。" + "\n" + e.Exception.Message);
 		}
 	}
 }
