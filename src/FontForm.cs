@@ -97,9 +97,23 @@ namespace Dorlaza.HaGaKiPrint
         /// </summary>
         private void ShowSample()
         {
-            if (cbFontName.Text.Trim() != string.Empty)
+            try
             {
-                lblSample.Font = new Font(cbFontName.Text.Trim(), (float)nudFontSize.Value, common.ConvertFontStyle(cbFontType.Text));
+                if (cbFontName.Text.Trim() != string.Empty)
+                {
+                    Font sampleFont = lblSample.Font;
+                    lblSample.Font = new Font(cbFontName.Text.Trim(), (float)nudFontSize.Value, common.ConvertFontStyle(cbFontType.Text));
+                    //最初はフォームから受け継いだフォントなので、破棄しない
+                    if (sampleFont != this.Font)
+                    {
+                        sampleFont.Dispose();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                common.WriteExceptionLog(ex.Message, "FontForm", "ShowSample");
+                MessageBox.Show("下記の原因があって、操作は中止られます。誠に申し訳ございません。" + "\n" + ex.Message);
             }
         }
 
