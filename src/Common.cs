@@ -545,20 +545,19 @@ namespace Dorlaza.HaGaKiPrint
                 //初期値
                 int newFontSize = fontSize - 1;
 
-                using (Graphics g = lblControl.CreateGraphics())
+                Graphics g = lblControl.CreateGraphics();
+                for (; newFontSize > 0; newFontSize--)
                 {
-                    for (; newFontSize > 0; newFontSize--)
+                    using (Font font = new Font(fontName, newFontSize, fontStyle))
                     {
-                        using (Font font = new Font(fontName, newFontSize, fontStyle))
+                        //フォントの幅が枠より小さくなったら、FontSizeを終了する
+                        if (g.MeasureString(text, font).Width <= width)
                         {
-                            //フォントの幅が枠より小さくなったら、FontSizeを終了する
-                            if (g.MeasureString(text, font).Width <= width)
-                            {
-                                break;
-                            }
+                            break;
                         }
                     }
                 }
+                g.Dispose();
                 return newFontSize;
             }
             catch (Exception ex)
